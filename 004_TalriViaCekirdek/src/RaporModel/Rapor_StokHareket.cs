@@ -1,0 +1,6 @@
+namespace TalriVia.Cekirdek.RaporModel
+{
+    internal class Rapor_StokHareket
+    {
+    }
+}
