@@ -294,7 +294,7 @@ namespace TalriVia.Cekirdek
         {
             var path = Path.Combine("Dil", "Dil." + dil + ".json");
             if (File.Exists(path))
-                Fonksiyon.dil = JsonConvert.DeserializeObject<Cekirdek.Dil>(File.ReadAllText(path));
+                Fonksiyon.dil = JsonConvert.DeserializeObject<Dil>(File.ReadAllText(path));
 
             // The culture code must be valid for CultureInfo or this throws, even when the JSON
             // was found.
