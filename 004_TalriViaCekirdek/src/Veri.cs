@@ -204,6 +204,11 @@ namespace TalriVia.Cekirdek
             builder.Entity<RaporModel.Rapor_KarlilikModel.SatisHareket>().ToView("SatisHareket").HasNoKey();
             builder.Entity<View_FiyatAnalizi>().ToView("View_FiyatAnalizi").HasNoKey();
 
+            // EF Core 3.1 has no TimeOnly mapping: it is stored through TimeSpan as a time of day.
+            var saatDonusturucu = new Microsoft.EntityFrameworkCore.Storage.ValueConversion.ValueConverter<TimeOnly, TimeSpan>(s => s.ToTimeSpan(), t => TimeOnly.FromTimeSpan(t));
+            builder.Entity<Paket_Hareket>().Property(p => p.Saat).HasConversion(saatDonusturucu).HasColumnType("time without time zone");
+            builder.Entity<View_Paketler>().Property(p => p.Saat).HasConversion(saatDonusturucu).HasColumnType("time without time zone");
+
             builder.Entity<Model_KampanyaSartlari>().Ignore(k => k.Kampanya);
             builder.Entity<Model_KampanyaUrunleri>().Ignore(k => k.KampanyaSartlari);
 

@@ -55,13 +55,13 @@ namespace TalriVia.Cekirdek.Model
         /// Invoice sequence prefixes are capped at 3 characters.
         /// </summary>
         [StringLength(3)]
-        public string eFaturaSiraNo { get; set; }
+        public string? eFaturaSiraNo { get; set; }
 
         [StringLength(3)]
-        public string eArsivSiraNo { get; set; }
+        public string? eArsivSiraNo { get; set; }
 
         [StringLength(100)]
-        public string GondericiPk { get; set; }
+        public string? GondericiPk { get; set; }
 
 
         public string BarkodTuru { get; set; }
