@@ -267,6 +267,11 @@ namespace TalriVia.Cekirdek
         }
 
         /// <summary>
+        /// Varsayılan yazıcının adı.
+        /// </summary>
+        public static string GetVarsayilanYazici() => new System.Drawing.Printing.PrinterSettings().PrinterName;
+
+        /// <summary>
         /// Toplam Tutardan Oranı düşer Kalan Tutarı Döndürür.
         /// </summary>
         public static decimal HesaplaTutarOranFarki(decimal tutar, decimal oran)

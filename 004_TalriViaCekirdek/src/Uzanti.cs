@@ -323,9 +323,12 @@ public static class Uzanti
         using (var baglan = new Veri())
         {
             var BirimIdp = new Npgsql.NpgsqlParameter("BirimId", BirimId);
-            // Reports true when the raw statement affected any row for this unit id.
-            int rec = baglan.Database.ExecuteSqlRaw(Fonksiyon.BirimIdKontrolSqlRaw, BirimIdp);
-            if (rec > 0)
+            // Reports true when the query finds any row for this unit id.
+            using var komut = baglan.Database.GetDbConnection().CreateCommand();
+            komut.CommandText = Fonksiyon.BirimIdKontrolSqlRaw;
+            komut.Parameters.Add(BirimIdp);
+            baglan.Database.OpenConnection();
+            if (komut.ExecuteScalar() != null)
                 return true;
         }
         return false;
@@ -452,10 +455,12 @@ public static class Uzanti
                         new NpgsqlParameter("@MusteriId",Veris.MusteriId)
                     };
 
-            var mtb = await baglan.Set<Cekirdek.Model.View_MusteriTarihBakiyesi>()
+            // The SQL starts with WITH, which EF Core 3.1 cannot compose over: the rows are read
+            // first and the first one taken in memory.
+            var mtb = (await baglan.Set<Cekirdek.Model.View_MusteriTarihBakiyesi>()
                 .FromSqlRaw(Fonksiyon.MusteriTarihBakiyeSqlRaw, p)
                 .AsNoTracking()
-                .FirstOrDefaultAsync();
+                .ToListAsync()).FirstOrDefault();
 
             if (mtb is not null)
             {
@@ -487,10 +492,12 @@ public static class Uzanti
                         new NpgsqlParameter("@MusteriId",Veris.MusteriId)
                     };
 
-            var mtb = await baglan.Set<Cekirdek.Model.View_MusteriTarihBakiyesi>()
+            // The SQL starts with WITH, which EF Core 3.1 cannot compose over: the rows are read
+            // first and the first one taken in memory.
+            var mtb = (await baglan.Set<Cekirdek.Model.View_MusteriTarihBakiyesi>()
                 .FromSqlRaw(Fonksiyon.MusteriTarihBakiyeSqlRaw, p)
                 .AsNoTracking()
-                .FirstOrDefaultAsync();
+                .ToListAsync()).FirstOrDefault();
 
             if (mtb is not null)
             {

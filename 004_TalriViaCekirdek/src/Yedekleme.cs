@@ -20,7 +20,7 @@ namespace TalriVia.Cekirdek
         public Action<string, int, int> ProgressChanged;
         /// <summary>
         /// Names double as JSON keys. Each lambda queries only when GetData runs, and list order is
-        /// the order tables are cleared and reloaded.
+        /// the order tables are reloaded, parents before the tables that refer to them.
         /// </summary>
         private readonly List<(string Name, Func<object> GetData)> Tablolar;
         private readonly Veri _db;
@@ -51,11 +51,11 @@ namespace TalriVia.Cekirdek
                 ("Paket_Hareket", () => _db.paket_s.AsNoTracking().ToList()),
                 ("Terazi", () => _db.terazi.AsNoTracking().ToList()),
                 ("Terminal_Bilgisayar", () => _db.terminalBilgisayars.AsNoTracking().ToList()),
+                ("Urunler", () => _db.urunlers.AsNoTracking().ToList()),
                 ("Urun_Birim", () => _db.urun_Birims.AsNoTracking().ToList()),
                 ("Urun_MenuGrubu", () => _db.menuGrubus.AsNoTracking().ToList()),
                 ("Urun_MenuGrubuUrunler", () => _db.menuGrubuUrunlers.AsNoTracking().ToList()),
                 ("Urun_Ozellik", () => _db.urun_Ozelliks.AsNoTracking().ToList()),
-                ("Urunler", () => _db.urunlers.AsNoTracking().ToList()),
                 ("Yazici", () => _db.yazici.AsNoTracking().ToList()),
                 ("Kampanya", () => _db.model_Kampanyas.AsNoTracking().ToList()),
                 ("KampanyaSartlari", () => _db.model_KampanyaSartlaris.AsNoTracking().ToList()),
@@ -125,40 +125,26 @@ namespace TalriVia.Cekirdek
                         _db.SaveChanges();
                     }
 
+                    // Every table in the file is cleared first, in one save that deletes children
+                    // before their parents; a blank entry leaves its table as is, but "[]" empties
+                    // it. Each is then reloaded, in list order, as the list type YedekAl wrote.
+                    var listeTurleri = new Dictionary<string, Type>();
+                    foreach (var tablo in Tablolar.Where(t => !string.IsNullOrWhiteSpace(yedekData.TryGetValue(t.Name, out var d) ? d?.ToString() : null)))
+                    {
+                        var mevcut = tablo.GetData();
+                        listeTurleri[tablo.Name] = mevcut.GetType();
+                        _db.RemoveRange((IEnumerable<object>)mevcut);
+                    }
+                    _db.SaveChanges();
+
                     foreach (var tablo in Tablolar)
                     {
                         sira++;
                         ProgressChanged?.Invoke(tablo.Name, sira, toplam);
+                        if (!listeTurleri.TryGetValue(tablo.Name, out var listType)) continue;
 
-                        string key = tablo.Name;
-                        if (!yedekData.ContainsKey(key)) continue;
-
-                        // A table is restored only when Veri has a property with this name,
-                        // compared case-insensitively; otherwise it is left untouched.
-                        var dbSetProp = _db.GetType().GetProperties()
-                                            .FirstOrDefault(p => p.Name.Equals(key, StringComparison.InvariantCultureIgnoreCase));
-                        if (dbSetProp == null) continue;
-
-                        string jsonData = yedekData[key].ToString();
-                        // A blank entry leaves the table as is, but "[]" empties it.
-                        if (string.IsNullOrWhiteSpace(jsonData)) continue;
-
-                        var entityType = dbSetProp.PropertyType.GenericTypeArguments.First();
-                        var listType = typeof(List<>).MakeGenericType(entityType);
-                        var entityList = JsonConvert.DeserializeObject(jsonData, listType);
-
-                        var dbSetInstance = dbSetProp.GetValue(_db);
-                        // Picks the IEnumerable overload, not the params array. Passing the DbSet
-                        // itself loads every row and marks it for deletion.
-                        var removeRange = dbSetInstance.GetType().GetMethods()
-                                                       .First(m => m.Name == "RemoveRange" && m.GetParameters().Length == 1 && !m.GetParameters()[0].ParameterType.IsArray);
-                        removeRange.Invoke(dbSetInstance, new object[] { dbSetInstance });
-                        _db.SaveChanges();
-
-                        var addRangeMethod = dbSetInstance.GetType().GetMethods()
-                           .First(m => m.Name == "AddRange" && m.GetParameters().Length == 1 && !m.GetParameters()[0].ParameterType.IsArray);
-
-                        addRangeMethod.Invoke(dbSetInstance, new object[] { entityList });
+                        var entityList = JsonConvert.DeserializeObject(yedekData[tablo.Name].ToString(), listType);
+                        _db.AddRange((IEnumerable<object>)entityList);
                         // Every SaveChanges runs inside the transaction, so nothing persists until
                         // Commit.
                         _db.SaveChanges();

@@ -16,6 +16,7 @@ namespace TalriVia.Tests
             await veri.Database.MigrateAsync();
             var uygulananlar = await veri.Database.GetAppliedMigrationsAsync();
             Assert.Contains("20250826150244_autogenintcolumn", uygulananlar);
+            Assert.Equal("TRY", (await veri.dovizs.FirstAsync(d => d.Varsayilan == 1)).Kodu);
         }
     }
 }
