@@ -25,7 +25,7 @@ public class RoogoSiparis
         string configPath = Path.Combine(AppContext.BaseDirectory, "roogo_config.txt");
         if (File.Exists(configPath))
         {
-            return (await File.ReadAllTextAsync(configPath)).Trim();
+            return File.ReadAllText(configPath).Trim();
         }
         return "";
     }
@@ -127,7 +127,7 @@ public class RoogoSiparis
                         en = item.UrunAdi,
                         tr = item.UrunAdi
                     },
-                    options = item.Ozelliks.Select(s => new string(s.Ozellik)).ToList()
+                    options = item.Ozelliks.Select(s => s.Ozellik).ToList()
                 },
                 note = item.Aciklama ?? ""
             });

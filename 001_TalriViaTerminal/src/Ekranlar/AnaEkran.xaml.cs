@@ -1,6 +1,7 @@
 using TalriVia.Terminal.Kontroller;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
@@ -830,7 +831,7 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
             // catch below, skipping every later step.
             if (File.Exists(path))
             {
-                string json = await File.ReadAllTextAsync(path);
+                string json = File.ReadAllText(path);
                 Ayar = JsonSerializer.Deserialize<Ayarlar>(json);
             }
 

@@ -65,7 +65,7 @@ namespace TalriVia.Terminal.Ekranlar
         }
         private async void girisYap()
         {
-            var users = await Api.KullaniciGetir(Garson ? 2 : 0);
+            var users = await Api.KullaniciGetir((short)(Garson ? 2 : 0));
             if (users.FirstOrDefault(s => s.Kodu.Equals(tKodu.Text) && s.Sifre.Equals(tSifre.Text.Md5Sifrele())) != null)
             {
                 User = users.FirstOrDefault(s => s.Kodu.Equals(tKodu.Text) && s.Sifre.Equals(tSifre.Text.Md5Sifrele()));

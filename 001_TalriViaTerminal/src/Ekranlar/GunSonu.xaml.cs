@@ -340,7 +340,7 @@ namespace TalriVia.Terminal.Ekranlar
                         Ana = this.Ana,
                         AdisyonId = adis?.Id,
                         Kiosk = !this.Ana.Ayar.Kiosk,
-                        Sayfa = (int)adis.Sayfa,
+                        Sayfa = (short)adis.Sayfa,
                         IslemSonuSayfayiKapat = true
                     };
                     await sat.IslemSonuHazirlik();
@@ -427,7 +427,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Ana = this.Ana,
                             AdisyonId = adis?.Id,
                             Kiosk = !this.Ana.Ayar.Kiosk,
-                            Sayfa = (int)adis.Sayfa,
+                            Sayfa = (short)adis.Sayfa,
                             IslemSonuSayfayiKapat = true
                         };
                         await sat.IslemSonuHazirlik();

@@ -845,9 +845,9 @@ namespace TalriVia.Terminal.Ekranlar
             // OKC servis nesnesini hazırla
             okcServis = new OkcIslemServisi(
                 okc: Ana.Okc,
-                api: Api,
-                ayarlar: Ana.Ayar,
-                writer: null);
+                apiService: Api,
+                ayar: Ana.Ayar,
+                logger: null);
         }
         private async void bArttir_Click(object sender, RoutedEventArgs e)
         {
@@ -1792,9 +1792,9 @@ namespace TalriVia.Terminal.Ekranlar
                 {
                     OkcIslemServisi okcServis = new OkcIslemServisi(
                         okc: Ana.Okc,
-                        api: new ApiIslemleri(),
-                        ayarlar: Ana.Ayar,
-                        writer: null);
+                        apiService: new ApiIslemleri(),
+                        ayar: Ana.Ayar,
+                        logger: null);
 
                     // AŞAMA 1: ÖKC durum kontrol
                     bekle.Aciklama = "ÖKC kontrol ediliyor...";
@@ -1945,9 +1945,9 @@ namespace TalriVia.Terminal.Ekranlar
                 {
                     OkcIslemServisi okcServis = new OkcIslemServisi(
                         okc: Ana.Okc,
-                        api: new ApiIslemleri(),
-                        ayarlar: Ana.Ayar,
-                        writer: null);
+                        apiService: new ApiIslemleri(),
+                        ayar: Ana.Ayar,
+                        logger: null);
 
                     // AŞAMA 1: ÖKC durum kontrol
                     bekle.Aciklama = "ÖKC kontrol ediliyor...";

@@ -7,7 +7,6 @@ using TalriVia.Cekirdek.Model;
 using TalriVia.Cekirdek.SabitModel;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Settings;
 
 namespace TalriVia.Terminal.Ekranlar;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors.Validation;
 
 namespace TalriVia.Terminal.Ekranlar
 {

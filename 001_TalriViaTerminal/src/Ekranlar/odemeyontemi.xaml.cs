@@ -28,6 +28,7 @@ namespace TalriVia.Terminal.Ekranlar
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+        private ObservableCollection<String> veris;
         public ObservableCollection<String> Veris
         {
             get => veris;
