@@ -21,7 +21,6 @@ namespace TalriVia.Terminal
     /// </summary>
     public class ApiIslemleri
     {
-        public static Uri Url;
         public async Task<List<ApiKullaniciKoduIstek>> KullaniciAdiGetir(bool terminal = false)
         {
             // Permission ids 0 and 1 are always sent. Id 2 is added only for a terminal request.
@@ -235,55 +234,6 @@ namespace TalriVia.Terminal
             return await ApiClient.DeleteAsync($"Islem_Servis/Adisyon_Sil?AdisyonId={AdisyonId}");
         }
 
-
-        /// <summary>
-        /// Each call builds its own HttpClient, and Fonksiyon.Token is read at call time, so a new
-        /// login token applies to the next request. Any non-success status returns default(T)
-        /// rather than throwing.
-        /// </summary>
-        public async Task<T> PostAsync<T>(string url, object data)
-        {
-            using HttpClient client = new();
-            client.BaseAddress = ApiClient.Url;
-            client.DefaultRequestHeaders.Add("Authorization", $"Bearer {Fonksiyon.Token}");
-
-            StringContent content = new(Newtonsoft.Json.JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
-            HttpResponseMessage response = await client.PostAsync(url, content);
-
-            return response.IsSuccessStatusCode
-                ? Newtonsoft.Json.JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync())
-                : default;
-        }
-        /// <summary>
-        /// Same contract as PostAsync. The request and response share type T.
-        /// </summary>
-        public async Task<T> PutAsync<T>(string endpoint, T data)
-        {
-            using HttpClient client = new();
-            client.BaseAddress = ApiClient.Url;
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Fonksiyon.Token);
-
-            StringContent content = new(Newtonsoft.Json.JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
-            HttpResponseMessage response = await client.PutAsync(endpoint, content);
-
-            return response.IsSuccessStatusCode
-                ? Newtonsoft.Json.JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync())
-                : default;
-        }
-        /// <summary>
-        /// Same contract as PostAsync, but without a body.
-        /// </summary>
-        public async Task<T> GetAsync<T>(string endpoint)
-        {
-            using HttpClient client = new();
-            client.BaseAddress = ApiClient.Url;
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Fonksiyon.Token);
-
-            HttpResponseMessage response = await client.GetAsync(endpoint);
-            return response.IsSuccessStatusCode
-                ? Newtonsoft.Json.JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync())
-                : default;
-        }
 
         #region Yazici
 

@@ -1,4 +1,3 @@
-using TalriVia.Cekirdek.Yardimci;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;

@@ -94,7 +94,7 @@ namespace TalriVia.Terminal.Ekranlar
                 }
                 else if (keys.Equals("Enter"))
                 {
-                    PerformButtonClick(tYeni);
+                    tYeni.PerformClick();
                 }
 
                 else if (keys.Equals("Esc"))
@@ -116,14 +116,6 @@ namespace TalriVia.Terminal.Ekranlar
                     // Tuşu klavyede yazmak için InputSimulator kullanıyoruz
                     inputSimulator.Keyboard.KeyPress(keyCode);
                 }
-            }
-        }
-
-        public void PerformButtonClick(SimpleButton button)
-        {
-            if (button != null)
-            {
-                button.RaiseEvent(new RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent));
             }
         }
 

@@ -106,7 +106,7 @@ namespace TalriVia.Terminal.Ekranlar
                 // falls through to "Paket_Tumu", so a new combo item must be added here as well or
                 // it will silently load every order.
                 string siptip = TipIndex == 0 ? "Paket_Aktif" : TipIndex == 1 ? "Paket_Teslim" : TipIndex == 2 ? "Paket_Iptal" : "Paket_Tumu";
-                Veri = await Api.GetAsync<List<View_Paketler>?>("Islem_Servis/" + siptip);
+                Veri = await ApiClient.GetAsync<List<View_Paketler>?>("Islem_Servis/" + siptip);
                 if(!SecimiKaldir)
                     RestoreSelectedRows();
             }

@@ -263,7 +263,7 @@ namespace TalriVia.Terminal.Ekranlar
             // present, the new line gets 4. If two saves overlap, both can read the same count.
             hareket.SiraNo = Adisyons.Harekets.Count + 1;
 
-            Hareket hareket_temp = await Api.PostAsync<Hareket>("Islem_Servis/AdisyonHareketKaydet", hareket);
+            Hareket hareket_temp = await ApiClient.PostAsync<Hareket>("Islem_Servis/AdisyonHareketKaydet", hareket);
             if (hareket_temp != null)
             {
                 await Dispatcher.InvokeAsync(() =>
@@ -446,7 +446,7 @@ namespace TalriVia.Terminal.Ekranlar
                     // the quantity has already been raised.
                     if (hareket.Id != Guid.Empty)
                     {
-                        if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", hareket) == null)
+                        if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", hareket) == null)
                         {
                             OzelMesajKutusu.Show("Hata", "Miktar artırılamadı.");
                         }
@@ -867,7 +867,7 @@ namespace TalriVia.Terminal.Ekranlar
                 Adisyons.HesaplaDegerler();
                 if (selectedHareket.Id != Guid.Empty)
                 {
-                    if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                    if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                     {
                         OzelMesajKutusu.Show("Hata", "Miktar artırılamadı.");
                     }
@@ -893,7 +893,7 @@ namespace TalriVia.Terminal.Ekranlar
                     Adisyons.HesaplaDegerler();
                     if (selectedHareket.Id != Guid.Empty)
                     {
-                        if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                        if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                         {
                             OzelMesajKutusu.Show("Hata", "Miktar azaltılamadı.");
                         }
@@ -941,7 +941,7 @@ namespace TalriVia.Terminal.Ekranlar
                     Adisyons.HesaplaDegerler();
                     if (selectedHareket.Id != Guid.Empty)
                     {
-                        if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                        if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                         {
                             OzelMesajKutusu.Show("Hata", "Miktar güncellenemedi.");
                         }
@@ -988,7 +988,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Adisyons.HesaplaDegerler();
                             if (selectedHareket.Id != Guid.Empty)
                             {
-                                if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                                if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                                 {
                                     OzelMesajKutusu.Show("Hata", "Fiyat güncellenemedi.");
                                 }
@@ -1044,7 +1044,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Adisyons.HesaplaDegerler();
                             if (selectedHareket.Id != Guid.Empty)
                             {
-                                if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                                if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                                 {
                                     OzelMesajKutusu.Show("Hata", "Tutar güncellenemedi.");
                                 }
@@ -1096,7 +1096,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Adisyons.HesaplaDegerler();
                             if (selectedHareket.Id != Guid.Empty)
                             {
-                                if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
+                                if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) == null)
                                 {
 
                                     OzelMesajKutusu.Show("Hata", "İndirim güncellenemedi.");
@@ -1172,7 +1172,7 @@ namespace TalriVia.Terminal.Ekranlar
                         if (selectedHareket.Id != Guid.Empty)
                         {
                             selectedHareket.Iptal = 1;
-                            if (await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) != null)
+                            if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket) != null)
                             {
                                 Adisyons.HesaplaDegerler();
                                 // A line that was already printed is set back to unprinted and the
@@ -1181,7 +1181,7 @@ namespace TalriVia.Terminal.Ekranlar
                                 if (selectedHareket.Yazildi == 1)
                                 {
                                     selectedHareket.Yazildi = 0;
-                                    await Api.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket);
+                                    await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", selectedHareket);
                                     YaziciDavranisiKontrolEt();
                                 }
                             }

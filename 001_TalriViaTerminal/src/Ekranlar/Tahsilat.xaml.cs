@@ -1,7 +1,5 @@
-using TalriVia.Cekirdek.Kontroller;
 using TalriVia.Cekirdek.Model;
 using TalriVia.Terminal.Kontroller;
-using TalriVia.Terminal.Model;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using System;

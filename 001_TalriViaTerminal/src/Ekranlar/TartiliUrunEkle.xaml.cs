@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using TalriVia.Cekirdek.Model;
-using TalriVia.Terminal.Ekranlar.Alt;
 using TalriVia.Terminal.Kontroller;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;

@@ -1,7 +1,6 @@
 using TalriVia.Cekirdek.Model;
 using TalriVia.OKC;
 using TalriVia.Terminal.Kontroller;
-using TalriVia.Terminal.Model;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using System;

@@ -183,17 +183,8 @@ namespace TalriVia.Terminal.Ekranlar
         {
             if(e.Key == Key.Enter)
             {
-                PerformButtonClick(bAdresEkle);
+                bAdresEkle.PerformClick();
             }
-        }
-
-        /// <summary>
-        /// Butona Tiklama Islemi
-        /// </summary>
-        public void PerformButtonClick(SimpleButton button)
-        {
-            if (button != null)
-                button.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent));
         }
     }
 }

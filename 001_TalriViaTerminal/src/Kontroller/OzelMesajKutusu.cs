@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using TalriVia.Terminal.Islemler;
 using TalriVia.Terminal.Ekranlar;
 using DevExpress.Xpf.Core;
 using Newtonsoft.Json;
