@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.ObjectModel;
 using System.Net;
-using System.Net.Http.Json;
 using System.Text;
 // BU SINIF, TERMİNAL BİLGİSAYARLARIN UZAK VERİTABANINDAN LOKAL VERİTABANINA SENKRONİZE EDİLMESİ İÇİN ÖZEL OLARAK HAZIRLANMIŞ BİR FORMDUR.
 // APİ ÜZERİNDEN GELEN VERİ OTURUM AÇMAYI GEREKTİRECEK DÜZEYDE OLMADIĞI İÇİN GÜVENLİK AMAÇLI  APİ KEY KULLANILMIŞTIR.
@@ -383,7 +382,7 @@ namespace TalriVia.Ekranlar
         {
             try
             {
-                List<Urunler> urunler;
+                List<Cekirdek.Model.Urunler> urunler;
 
                 if (tumVeriIstensinMi)
                 {
@@ -610,7 +609,7 @@ namespace TalriVia.Ekranlar
                             var urlMusteri = $"{terminal.Url}/entegrasyon/getmusteri";
                             // A null UzakTarih means never imported; DateTime(1,1,1) asks the
                             // terminal for everything.
-                            var musteri = await GetVeriFromTerminalAsync<Musteri>(urlMusteri, terminal.UzakTarih ?? new DateTime(0001, 01, 01), client);
+                            var musteri = await GetVeriFromTerminalAsync<Cekirdek.Model.Musteri>(urlMusteri, terminal.UzakTarih ?? new DateTime(0001, 01, 01), client);
 
                             var urlAdisyon = $"{terminal.Url}/entegrasyon/getadisyon";
                             var adisyonlar = await GetVeriFromTerminalAsync<Adisyon>(urlAdisyon, terminal.UzakTarih ?? new DateTime(0001, 01, 01), client);

@@ -10,7 +10,7 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using TalriVia.Cekirdek.SabitModel;
 using System.Net.Http.Headers;
-using TalriVia.Cekirdek.SabitModel.Api_HazirBarkod;
+using static TalriVia.Cekirdek.SabitModel.Api_HazirBarkod;
 using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
@@ -19,7 +19,7 @@ namespace TalriVia.Ekranlar
 {
     public partial class UrunKarti : DevExpress.XtraEditors.XtraForm
     {
-        public Urunler veri { get; set; }
+        public Cekirdek.Model.Urunler veri { get; set; }
         public string Barkod { get; set; }
         public Guid UrunId = Guid.Empty;
         public UrunKarti()
@@ -81,7 +81,7 @@ namespace TalriVia.Ekranlar
                 else
                 {
                     tUrunAdi.Select();
-                    veri = new Urunler()
+                    veri = new Cekirdek.Model.Urunler()
                     {
                         Birimler = new ObservableCollection<Urun_Birim>()
                         {

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using Npgsql;
@@ -539,7 +538,7 @@ namespace TalriVia.Ekranlar
 
                                     if (KisayolData == null)
                                     {
-                                        baglan.kodlars.Add(new Kodlar()
+                                        baglan.kodlars.Add(new Cekirdek.Model.Kodlar()
                                         {
                                             Kodu = "OK1",
                                             Adi = item.Key.ToString()
@@ -559,7 +558,7 @@ namespace TalriVia.Ekranlar
 
                                     if (YaziciData == null)
                                     {
-                                        baglan.kodlars.Add(new Kodlar()
+                                        baglan.kodlars.Add(new Cekirdek.Model.Kodlar()
                                         {
                                             Kodu = "OK2",
                                             Adi = item.Key.ToString()

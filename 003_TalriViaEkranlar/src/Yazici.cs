@@ -9,7 +9,6 @@ using System.IO;
 using TalriVia.Cekirdek;
 using System.Collections.ObjectModel;
 using DevExpress.DataAccess.ObjectBinding;
-using TalriVia.Cekirdek.Enum;
 
 namespace TalriVia.Ekranlar
 {
@@ -437,7 +436,7 @@ namespace TalriVia.Ekranlar
 				// product no longer exists, the line keeps its own code.
 				foreach (Hareket item in adisyon.Harekets)
 				{
-					Urunler? urun = db.urunlers.AsNoTracking().FirstOrDefault(s => s.Id.Equals(item.UrunId));
+					Cekirdek.Model.Urunler? urun = db.urunlers.AsNoTracking().FirstOrDefault(s => s.Id.Equals(item.UrunId));
 					if(urun!=null )
 					{
 						item.YaziciKodu = urun.YaziciKodu;

@@ -27,7 +27,7 @@ namespace TalriVia.Ekranlar.Raporlar
             tSaat1.Time      = tTarih1.DateTime.AddHours(8);
             // End time is 23:59:59.999 so the range covers the whole selected day up to its last
             // millisecond.
-            tSaat2.Time      = tTarih1.DateTime.AddHours(23).AddMinutes(59).AddSeconds(59).AddMicroseconds(999);
+            tSaat2.Time      = tTarih1.DateTime.AddHours(23).AddMinutes(59).AddSeconds(59).AddMilliseconds(999);
 
             // Dizayn şablonları
             tSablonList.Properties.Items.AddRange(Uzanti.Dizin_Icerigini_Listele(SablonDosyasiYolu));

@@ -44,7 +44,7 @@ namespace TalriVia.Ekranlar.Raporlar
             tSaat1.Time = tTarih1.DateTime.AddHours(8); // Sabah 8
             // The end time is set to the last moment of the day so that, with the strict end
             // bound, tickets up to midnight are included.
-            tSaat2.Time = tTarih1.DateTime.AddHours(23).AddMinutes(59).AddSeconds(59).AddMicroseconds(999); // Gece yari
+            tSaat2.Time = tTarih1.DateTime.AddHours(23).AddMinutes(59).AddSeconds(59).AddMilliseconds(999); // Gece yari
             tSablonList.Properties.Items.AddRange(Uzanti.Dizin_Icerigini_Listele(SablonDosyasiYolu));
             // Index 0 assumes the template folder holds at least one file.
             tSablonList.SelectedIndex = 0;

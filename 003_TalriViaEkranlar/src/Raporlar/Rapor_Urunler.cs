@@ -1,12 +1,8 @@
 using TalriVia.Cekirdek;
-using TalriVia.Cekirdek.Birim;
-using TalriVia.Cekirdek.Helpers;
 using TalriVia.Cekirdek.Model;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using FastReport;
-using FastReport.Design;
-using FastReport.Export.Pdf;
 using FastReport.Preview;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -16,7 +12,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Windows.Documents;
 using System.Windows.Forms;
 
 
@@ -26,7 +21,7 @@ namespace TalriVia.Ekranlar.Raporlar
     {
         string SablonDosyasiYolu = @"C:\Dornedex\Dizayn\Raporlar\Urunler\";
         FastReport.Report Rapor = new FastReport.Report();
-        public List<Urunler> Urunlers { get; set; } = new List<Urunler>();
+        public List<Cekirdek.Model.Urunler> Urunlers { get; set; } = new List<Cekirdek.Model.Urunler>();
 
         public Rapor_Urunler()
         {
@@ -47,7 +42,7 @@ namespace TalriVia.Ekranlar.Raporlar
         }
         private void Rapor_Urunler_Load(object sender, EventArgs e)
         {
-            Urunlers = new List<Urunler>();
+            Urunlers = new List<Cekirdek.Model.Urunler>();
             tSablonList.Properties.Items.AddRange(Uzanti.Dizin_Icerigini_Listele(SablonDosyasiYolu));
             // Preselects the first template so Preview works without a manual pick.
             tSablonList.SelectedIndex = 0;
@@ -91,7 +86,7 @@ namespace TalriVia.Ekranlar.Raporlar
 
             // Reached after a failed load or when a splash form is already pending; the caller
             // then gets an empty list.
-            Urunlers = new List<Urunler>();
+            Urunlers = new List<Cekirdek.Model.Urunler>();
             return Urunlers;
         }
 
