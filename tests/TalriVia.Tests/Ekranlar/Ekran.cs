@@ -1,0 +1,101 @@
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using DevExpress.XtraEditors;
+using Microsoft.EntityFrameworkCore;
+using TalriVia.Cekirdek;
+
+namespace TalriVia.Tests.Ekranlar
+{
+    /// <summary>
+    /// Runs back office screens on one WinForms thread with its own message loop (as the program
+    /// has), answers their message boxes and keeps the messages shown.
+    /// </summary>
+    public static class Ekran
+    {
+        private static readonly Control Kopru;
+        private static Exception _hata;
+
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        public static readonly List<string> Mesajlar = new List<string>();
+
+        static Ekran()
+        {
+            var hazir = new ManualResetEventSlim();
+            Control kopru = null;
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Application.ThreadException += (s, e) => _hata = e.Exception;
+                kopru = new Control();
+                kopru.CreateControl();
+                var saat = new System.Windows.Forms.Timer { Interval = 50 };
+                saat.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.OfType<XtraMessageBoxForm>().ToList())
+                    {
+                        Mesajlar.Add(f.Controls[0].Controls[0].Text);
+                        f.DialogResult = f.AcceptButton.DialogResult;
+                    }
+                };
+                saat.Start();
+                hazir.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            hazir.Wait();
+            Kopru = kopru;
+        }
+
+        /// <summary>Empties the test database and creates the schema.</summary>
+        public static void VeritabaniKur()
+        {
+            TestVeritabani.Sil();
+            using var veri = new Veri();
+            veri.Database.EnsureCreated();
+            // EnsureCreated makes the model's non-nullable strings NOT NULL; the target model
+            // (the migration snapshot) leaves SubeNo nullable, and the count document writes none.
+            veri.Database.ExecuteSqlRaw("ALTER TABLE \"FaturaBaslik\" ALTER COLUMN \"SubeNo\" DROP NOT NULL");
+        }
+
+        /// <summary>Runs the body on the screens' thread and waits for it to finish.</summary>
+        public static void Calistir(Func<Task> govde)
+        {
+            _hata = null;
+            Mesajlar.Clear();
+            var gorev = (Task)Kopru.Invoke(govde);
+            if (!gorev.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screen did not finish.");
+            if (_hata != null) ExceptionDispatchInfo.Capture(_hata).Throw();
+        }
+
+        /// <summary>Opens a screen as the program does (its Load runs).</summary>
+        public static T Ac<T>(Action<T> hazirla = null) where T : Form, new()
+        {
+            var f = new T();
+            hazirla?.Invoke(f);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Calls one of the screen's own handlers, as its control's event would.</summary>
+        public static void Isle(object ekran, string isleyici, EventArgs e = null)
+        {
+            var m = ekran.GetType().GetMethod(isleyici, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(ekran, new object[] { ekran, e ?? EventArgs.Empty }); }
+            catch (TargetInvocationException t) { ExceptionDispatchInfo.Capture(t.InnerException).Throw(); }
+        }
+
+        /// <summary>A control of the screen, by its designer name.</summary>
+        public static T Al<T>(object ekran, string ad) =>
+            (T)ekran.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ekran);
+
+        /// <summary>Waits, keeping the screens alive, until the condition holds.</summary>
+        public static async Task Bekle(Func<bool> kosul)
+        {
+            for (int i = 0; i < 1000 && !kosul() && _hata == null; i++) await Task.Delay(20);
+            if (_hata != null) ExceptionDispatchInfo.Capture(_hata).Throw();
+            if (!kosul()) throw new TimeoutException("The screen did not get there; messages: " + string.Join(" | ", Mesajlar));
+        }
+    }
+}

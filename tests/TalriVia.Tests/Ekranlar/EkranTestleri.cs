@@ -1,0 +1,126 @@
+using System.Collections.ObjectModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Microsoft.EntityFrameworkCore;
+using TalriVia.Cekirdek;
+using TalriVia.Cekirdek.Model;
+using TalriVia.Ekranlar;
+using Xunit;
+using static TalriVia.Tests.Ekranlar.Ekran;
+
+namespace TalriVia.Tests.Ekranlar
+{
+    /// <summary>Each back office screen opened as the program does, doing its main job.</summary>
+    [Collection("Veritabani")]
+    public class EkranTestleri
+    {
+        [Fact]
+        public void BolgeveMasa_BolgeyiMasalariylaKaydeder()
+        {
+            VeritabaniKur();
+            Calistir(async () =>
+            {
+                var f = Ac<BolgeveMasa>();
+                Al<TextEdit>(f, "tBolge").Text = "Bahçe";
+                Isle(f, "bBolgeEkle_Click");
+                Al<TextEdit>(f, "tMasa").Text = "Masa";
+                Al<SpinEdit>(f, "tMasaAdet").Value = 3;
+                Isle(f, "bMasaEkle_Click");
+                Assert.Equal(3, Al<GridView>(f, "gMasa").RowCount);
+                Isle(f, "bKaydet_Click");
+                f.Close();
+            });
+            using var db = new Veri();
+            var bolge = db.grups.Include(g => g.Grups).Single(g => g.UstGrupId == null);
+            Assert.Equal("Bahçe", bolge.Adi);
+            Assert.Equal(new[] { "Masa-1", "Masa-2", "Masa-3" }, bolge.Grups.Select(m => m.Adi).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void FaturaIndirimEkle_IndirimleriArdArdaHesaplar()
+        {
+            Calistir(async () =>
+            {
+                var f = Ac<FaturaIndirimEkle>();
+                Al<SpinEdit>(f, "tIsk1").Value = 10;
+                Al<SpinEdit>(f, "tIsk2").Value = 10;
+                Assert.Equal(9m, Al<SpinEdit>(f, "tIskTutar2").Value);
+                Isle(f, "bKaydet_Click");
+                Assert.Equal(19m, f.DonenDeger);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            });
+        }
+
+        [Fact]
+        public void UrunSayimMiktarGirisi_SayimBelgesiYazar()
+        {
+            VeritabaniKur();
+            var birim = UrunEkle();
+            Calistir(async () =>
+            {
+                var f = Ac<UrunSayimMiktarGirisi>(s => s.model = new SerbestSayimModel
+                {
+                    BirimId = birim.Id, UrunAdi = "Su", Envanter = 10, Miktar = 10, AlisFiyati = 4,
+                });
+                Isle(f, "bKaydet_Click");
+                Assert.Contains("Onay kutusu işaretlenmeli!", Mesajlar);
+                Assert.Equal(Guid.Empty, f.FaturaId);
+                Al<CheckEdit>(f, "tOnay").Checked = true;
+                // The count typed into the editor reaches the model through its binding.
+                Al<SpinEdit>(f, "tMiktar").Value = 12.5m;
+                Isle(f, "bKaydet_Click");
+                await Bekle(() => Mesajlar.Contains("Yeni serbest sayım kaydı oluşturuldu."));
+                f.Close();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            });
+            using var db = new Veri();
+            // Read field by field: the document has no SubeNo (see VeritabaniKur).
+            Assert.Equal((short)13, db.faturaBasliks.Select(b => b.InOut).Single());
+            var satir = Assert.Single(db.faturaBasliks.SelectMany(b => b.Harekets).ToList());
+            Assert.Equal(birim.Id, satir.BirimId);
+            Assert.Equal(2.5m, satir.Miktar);
+        }
+
+        [Fact]
+        public void FiyatAnalizi_UrununAlisGecmisiniGosterir()
+        {
+            VeritabaniKur();
+            var birim = UrunEkle();
+            using (var db = new Veri())
+            {
+                db.faturaBasliks.Add(new Model_FaturaBaslik
+                {
+                    Id = Guid.NewGuid(), InOut = 10, Tarih = DateTime.Now, Aciklama = "", FaturaNo = "A1", SubeNo = "",
+                    Harekets = new System.ComponentModel.BindingList<Model_FaturaHareket>
+                    {
+                        new Model_FaturaHareket { Id = Guid.NewGuid(), BirimId = birim.Id, Barkod = birim.Barkod, UrunAdi = "Su", Miktar = 5, Fiyat = 12, Tutar = 60 },
+                    },
+                });
+                db.SaveChanges();
+            }
+            Calistir(async () =>
+            {
+                var f = Ac<FiyatAnalizi>(s => { s.UrunId = birim.UrunId; s.UrunAdi = "Su"; });
+                var g = Al<GridView>(f, "gridView1");
+                var satir = Assert.IsType<View_FiyatAnalizi>(g.GetFocusedRow());
+                Assert.Equal(1, g.RowCount);
+                Assert.Equal(12m, satir.Fiyat);
+                Assert.Equal(60m, satir.Tutar);
+                // "Çıkış" lists the sales, of which there are none.
+                Al<ComboBoxEdit>(f, "tGiris").SelectedIndex = 1;
+                Assert.Equal(0, g.RowCount);
+                f.Close();
+            });
+        }
+
+        /// <summary>A product "Su" with one unit, saved.</summary>
+        private static Urun_Birim UrunEkle()
+        {
+            var birim = new Urun_Birim { Barkod = "8690000000011", BirimAdi = "ADET", Carpan = 1, Fiyat = 20, DovizId = 1 };
+            using var db = new Veri();
+            db.urunlers.Add(new Cekirdek.Model.Urunler { UrunAdi = "Su", Durum = 1, DovizId = 1, Kdv = 10, Birimler = new ObservableCollection<Urun_Birim> { birim } });
+            db.SaveChanges();
+            return birim;
+        }
+    }
+}
