@@ -41,7 +41,7 @@ namespace TalriVia.Cekirdek.Model
             set => SetProperty(ref simge, value);
         }
         [StringLength(10)]
-        public string Kultur
+        public string? Kultur
         {
             get => kultur;
             set => SetProperty(ref kultur, value);

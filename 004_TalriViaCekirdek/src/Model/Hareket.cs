@@ -66,12 +66,12 @@ namespace TalriVia.Cekirdek.Model
             }
         }
         public TimeSpan Saat { get => saat; set => SetProperty(ref saat, value); }
-        public string Aciklama
+        public string? Aciklama
         {
             get => aciklama;
             set => SetProperty(ref aciklama, value);
         }
-        public string IptalSebebi
+        public string? IptalSebebi
         {
             get => iptalsebebi;
             set => SetProperty(ref iptalsebebi, value);

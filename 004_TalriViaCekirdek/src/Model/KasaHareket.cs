@@ -39,7 +39,7 @@ namespace TalriVia.Cekirdek.Model
         /// <summary>
         /// Branch number is a plain property and raises no change notification.
         /// </summary>
-        public String SubeNo { get; set; }
+        public String? SubeNo { get; set; }
         private string islem;
        
         public string Islem
@@ -56,7 +56,7 @@ namespace TalriVia.Cekirdek.Model
         }
         
         private string aciklama;
-        public string Aciklama
+        public string? Aciklama
         {
             get { return aciklama; }
             set { SetProperty(ref aciklama, value); }

@@ -27,7 +27,7 @@ namespace TalriVia.Cekirdek.Model
             }
         }
 
-        public string SubeNo { get; set; }
+        public string? SubeNo { get; set; }
 
 
         private short _inOut;
@@ -42,7 +42,7 @@ namespace TalriVia.Cekirdek.Model
         }
 
         private string _faturaNo;
-        public string FaturaNo
+        public string? FaturaNo
         {
             get => _faturaNo;
             set
@@ -64,7 +64,7 @@ namespace TalriVia.Cekirdek.Model
         }
 
         private string _aciklama;
-        public string Aciklama
+        public string? Aciklama
         {
             get => _aciklama;
             set

@@ -17,7 +17,7 @@ namespace TalriVia.Cekirdek.Model
         /// Amount actually deducted when the campaign was applied.
         /// </summary>
         public decimal IndirimTutari { get; set; }
-        public string Aciklama { get; set; }
+        public string? Aciklama { get; set; }
 
         [ForeignKey("KampanyaId")]
         public virtual Model_Kampanya Kampanya { get; set; }
