@@ -2,8 +2,6 @@ using TalriVia.Terminal.Kontroller;
 using TalriVia.Cekirdek;
 using TalriVia.Cekirdek.Model;
 using TalriVia.Terminal.Ekranlar.EkranKontroller;
-using TalriVia.Terminal.Komponentler;
-using TalriVia.Terminal.Servisler;
 using DevExpress.Xpf.Editors;
 using System.ComponentModel;
 using System.Windows;
