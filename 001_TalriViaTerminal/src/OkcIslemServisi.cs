@@ -337,8 +337,8 @@ namespace TalriVia.Terminal
                     // The message box only appears on the first pass and blocks until OK is
                     // pressed. The time the user spends before pressing OK is added to the wait.
                     OzelMesajKutusu.Show(
-                        "ÖKC'de kağıt bitmiş! Lütfen yeni rulo takın ve OK tuşuna basın.",
                         "Kağıt Bitti",
+                        "ÖKC'de kağıt bitmiş! Lütfen yeni rulo takın ve OK tuşuna basın.",
                         MessageBoxButton.OK);
                 }
 

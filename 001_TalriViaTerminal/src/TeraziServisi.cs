@@ -258,11 +258,11 @@ namespace TalriVia.Terminal
                     if (waitResult == WaitHandle.WaitTimeout) continue;
 
                     string? latestData = null;
-                    // Every queued chunk is drained but only the last one is kept; earlier chunks,
-                    // and any line split across them, are dropped.
+                    // Every queued chunk is drained and joined in order, so no reading is lost and a
+                    // line split across chunks comes out whole.
                     while (_dataQueue.TryDequeue(out string? data))
                     {
-                        latestData = data;
+                        latestData += data;
                     }
 
                     if (!string.IsNullOrEmpty(latestData))

@@ -30,6 +30,9 @@ namespace TalriVia.Guncelleme
             MainFrame.Navigate(new GuncellemeDenetleniyor());
             SetUri();
             var versiyon = await Get_Vardiya();
+            // Get_Vardiya gives null when the version reply did not come: the checking page stays,
+            // as it does for a failed update check.
+            if (versiyon == null) return;
             using (var client = new HttpClient())
             {
                 client.BaseAddress = new Uri("https://api.update-server.example/");
@@ -91,7 +94,7 @@ namespace TalriVia.Guncelleme
             }
             else
             {
-                MessageBox.Show("Hata", "Sunucu dosyası bulunamadı!", MessageBoxButton.OK);
+                MessageBox.Show("Sunucu dosyası bulunamadı!", "Hata", MessageBoxButton.OK);
             }
 
         }

@@ -44,6 +44,12 @@ namespace DevExpress.Xpf.Grid
             CanUserAddRows = false;
         }
 
+        /// <summary>Enter is not taken for row moves (DataGrid would mark it handled), so KeyDown handlers see it.</summary>
+        protected override void OnKeyDown(System.Windows.Input.KeyEventArgs e)
+        {
+            if (e.Key != System.Windows.Input.Key.Enter) base.OnKeyDown(e);
+        }
+
         public TableView? View
         {
             get => _gorunum;

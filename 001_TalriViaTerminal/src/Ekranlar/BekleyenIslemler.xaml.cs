@@ -104,9 +104,9 @@ namespace TalriVia.Terminal.Ekranlar
                     {
                         if ((temp.PaketId ?? Guid.Empty) != Guid.Empty)
                         {
-                            // A package order whose Tarih is at most one minute ahead of now is
-                            // cancelled without a reason. Any other order needs the reason dialog.
-                            if (temp.Tarih <= DateTime.Now.AddMinutes(1))
+                            // A package order opened within the last minute is cancelled without
+                            // a reason. Any other order needs the reason dialog.
+                            if (temp.Tarih >= DateTime.Now.AddMinutes(-1))
                             {
                                 sonuc = true;
                             }

@@ -101,7 +101,13 @@ namespace TalriVia.Terminal.Ekranlar
                     Aciklama = "";
             }
             else if (e.Key == Key.Return)
-                Close();
+            {
+                // Physical Enter accepts the reason as the on-screen Enter does.
+                if (Aciklama?.Length > 5)
+                    this.DialogResult = true;
+                else
+                    OzelMesajKutusu.Show("Bilgi", "Açıklama \"6\" karekterden küçük olmamalıdır.", MessageBoxButton.OK);
+            }
             else if (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9 || e.Key >= Key.D0 && e.Key <= Key.D9)
             {
                 // Both the number row and the numpad map to the same digit. The last branch only

@@ -166,7 +166,7 @@ namespace TalriVia.Terminal.Ekranlar
             }
             // TopTutar counts every order, including cancelled ones, so it can exceed TopTahsil
             // plus TopAcik.
-            TopTutar = Adisyons != null ? Adisyons.Sum(s => s.ToplamTutar) : 0;
+            TopTutar = Adisyons != null ? Adisyons.Sum(s => s.AraToplam) : 0;
             TopTahsil = TopNakit + TopKredi;
         }
 
@@ -207,7 +207,7 @@ namespace TalriVia.Terminal.Ekranlar
 
         /// <summary>
         /// Replaces all existing payments on the order with a single payment of the full order
-        /// total.
+        /// total after line discounts (AraToplam).
         /// </summary>
         private async Task OdemeGirisi(Adisyon temp, int odemetipiId)
         {
@@ -226,8 +226,8 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 Odeme_TuruId = odemetipiId,
                 Tip = oturu.Adi,
-                Tutar = temp.ToplamTutar,
-                AlinanTutar = temp.ToplamTutar
+                Tutar = temp.AraToplam,
+                AlinanTutar = temp.AraToplam
             });
             await Task.CompletedTask;
         }

@@ -111,7 +111,7 @@ namespace TalriVia.Terminal.Ekranlar
                             }
                             catch (Exception ex)
                             {
-                                OzelMesajKutusu.Show($"Hata oluştu: {ex.Message}", "Hata", MessageBoxButton.OK);
+                                OzelMesajKutusu.Show("Hata", $"Hata oluştu: {ex.Message}", MessageBoxButton.OK);
                             }
                     }
                 }

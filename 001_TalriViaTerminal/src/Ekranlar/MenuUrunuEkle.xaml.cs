@@ -84,6 +84,8 @@ namespace TalriVia.Terminal.Ekranlar
             // The first unit is the default, so the product must have at least one unit.
             Urun_Birim tempBirim = Urun.Birimler[0];
             Doviz dovizTemp = Dovizs.FirstOrDefault(s => s.Id == tempBirim.DovizId);
+            // Delivery orders use PaketFiyat when it is above zero, as UrunEkle does.
+            decimal fiyat = PaketSiparisi && tempBirim.PaketFiyat > 0 ? tempBirim.PaketFiyat : tempBirim.Fiyat;
 
             if (Harekets == null)
             {
@@ -97,9 +99,9 @@ namespace TalriVia.Terminal.Ekranlar
                     GarsonId = ana.User.Id,
                     Etiket = tempBirim.Etiket,
                     Indirim = 0,
-                    Fiyat = tempBirim.Fiyat * dovizTemp.Kur,
+                    Fiyat = fiyat * dovizTemp.Kur,
                     OKC = 0,
-                    Tutar = tempBirim.Fiyat * dovizTemp.Kur,
+                    Tutar = fiyat * dovizTemp.Kur,
                     Miktar = 1,
                     Kdv = Urun.Kdv,
                     Ozelliks = new ObservableCollection<Hareket_Ozellik>(),
@@ -133,17 +135,17 @@ namespace TalriVia.Terminal.Ekranlar
                 e.Handled = true;
                 InputSimulator Simulator = new InputSimulator();
 
-                if (btn.Tag.Equals("Sil")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.BACK);
-                if (btn.Tag.Equals("0")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD0);
-                if (btn.Tag.Equals("1")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD1);
-                if (btn.Tag.Equals("2")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD2);
-                if (btn.Tag.Equals("3")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD3);
-                if (btn.Tag.Equals("4")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD4);
-                if (btn.Tag.Equals("5")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD5);
-                if (btn.Tag.Equals("6")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD6);
-                if (btn.Tag.Equals("7")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD7);
-                if (btn.Tag.Equals("8")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD8);
-                if (btn.Tag.Equals("9")) Simulator.Keyboard.KeyDown(WindowsInput.Native.VirtualKeyCode.NUMPAD9);
+                if (btn.Tag.Equals("Sil")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.BACK);
+                if (btn.Tag.Equals("0")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD0);
+                if (btn.Tag.Equals("1")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD1);
+                if (btn.Tag.Equals("2")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD2);
+                if (btn.Tag.Equals("3")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD3);
+                if (btn.Tag.Equals("4")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD4);
+                if (btn.Tag.Equals("5")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD5);
+                if (btn.Tag.Equals("6")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD6);
+                if (btn.Tag.Equals("7")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD7);
+                if (btn.Tag.Equals("8")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD8);
+                if (btn.Tag.Equals("9")) Simulator.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.NUMPAD9);
             }
         }
 

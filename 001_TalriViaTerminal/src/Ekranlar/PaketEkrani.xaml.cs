@@ -185,7 +185,11 @@ namespace TalriVia.Terminal.Ekranlar
                     await Window.MusteriAcAsync((Guid)MusteriId, "PAKET SİPARİŞ", DateTime.Now, Guid.Empty);
                 }
                 else
+                {
+                    // Prepared first, as above, so the currencies (IlkYukleme) are loaded.
+                    await Window.IslemSonuHazirlik();
                     Window.AdisyonId = AdisyonId;
+                }
                 Window.ShowDialog();
                 VeriGuncelle();
             }
@@ -390,14 +394,14 @@ namespace TalriVia.Terminal.Ekranlar
                     var _adisyon = await Api.AdisyonGetir(_veri.AdisyonId);
                     if (_adisyon != null)
                     {
-                        // Payment is taken only while ToplamTahsilat differs from ToplamTutar; a
-                        // fully paid bill does nothing.
-                        if (!_adisyon.ToplamTahsilat.Equals(_adisyon.ToplamTutar))
+                        // Payment is taken only while ToplamTahsilat differs from AraToplam (the
+                        // total after line discounts); a fully paid bill does nothing.
+                        if (!_adisyon.ToplamTahsilat.Equals(_adisyon.AraToplam))
                         {
                             var _window = new Tahsilat
                             { 
                                 Owner = this,
-                                AdisyonTutar = _adisyon.ToplamTutar
+                                AdisyonTutar = _adisyon.AraToplam
                             };
                             if (_window.ShowDialog() == true)
                             {

@@ -383,9 +383,8 @@ namespace TalriVia.Terminal.Ekranlar
             if (ter == null || !ter.IsConnected) return false;
 
             // The scale counts as alive only if its last reading is less than 10 s old.
-            // TeraziVeriAkisi is compared with UtcNow, so it has to be a UTC time for the check to
-            // hold.
-            return (DateTime.UtcNow - ter.TeraziVeriAkisi).TotalSeconds < 10;
+            // TeraziVeriAkisi is a local time (DateTime.Now), so it is compared with Now.
+            return (DateTime.Now - ter.TeraziVeriAkisi).TotalSeconds < 10;
         }
 
         public void OKCIslemIptali()
@@ -764,7 +763,9 @@ namespace TalriVia.Terminal.Ekranlar
             var terminals = terminalTask.Result;
             var odeme_Turus = odemeTask.Result;
 
-            ((GarsonIdToKoduConverter)Resources["GarsonIdToKoduConverter"]).Garsonlar = yetkilis;
+            // Lines are added by users of every role, so the converter gets all three lists.
+            ((GarsonIdToKoduConverter)Resources["GarsonIdToKoduConverter"]).Garsonlar =
+                new[] { yetkilis, kullanicis, terminals }.Where(l => l != null).SelectMany(l => l).ToList();
 
             Miktar = 1;
             this.Focus();
@@ -930,14 +931,15 @@ namespace TalriVia.Terminal.Ekranlar
                     Anahtar = 0,
                     Owner = this,
                     Topmost = true,
-                    ShowInTaskbar = false
+                    ShowInTaskbar = false,
+                    Olcek = Ana.Ayar.Olcek
                 };
                 if (numaraGirisi.ShowDialog() == true)
                 {
                     selectedHareket.Miktar = numaraGirisi.Anahtar;
-                    // The total is rebuilt from quantity, price and percent discount. Quantity 3,
-                    // price 10 and a 10 % discount give 3 × 10 × (1 − 10/100) = 27.
-                    selectedHareket.Tutar = selectedHareket.Miktar * selectedHareket.Fiyat * (1 - (selectedHareket.Indirim / 100));
+                    // The total is rebuilt from quantity and price only: Tutar is the undiscounted
+                    // amount and HesaplamayiYenidenYap applies the percent discount on top of it.
+                    selectedHareket.Tutar = selectedHareket.Miktar * selectedHareket.Fiyat;
                     Adisyons.HesaplaDegerler();
                     if (selectedHareket.Id != Guid.Empty)
                     {
@@ -1028,7 +1030,8 @@ namespace TalriVia.Terminal.Ekranlar
                             Anahtar = 0,
                             Owner = this,
                             Topmost = true,
-                            ShowInTaskbar = false
+                            ShowInTaskbar = false,
+                            Olcek = Ana.Ayar.Olcek
                         };
                         if (numaraGirisi.ShowDialog() == true)
                         {
@@ -1084,7 +1087,8 @@ namespace TalriVia.Terminal.Ekranlar
                             Anahtar = 0,
                             Owner = this,
                             Topmost = true,
-                            ShowInTaskbar = false
+                            ShowInTaskbar = false,
+                            Olcek = Ana.Ayar.Olcek
                         };
                         if (numaraGirisi.ShowDialog() == true)
                         {
@@ -1217,10 +1221,10 @@ namespace TalriVia.Terminal.Ekranlar
                 }
                 else if (Adisyons.PaketId != null || Adisyons.GrupId > 0)
                 {
-                    // Table or delivery documents can be cancelled without a reason under this
-                    // time test. Users without Yetki 0 must otherwise give a reason, and giving
-                    // one skips the yes/no question.
-                    if (Adisyons.Tarih <= DateTime.Now.AddMinutes(1))
+                    // Table or delivery documents opened within the last minute can be cancelled
+                    // without a reason. Users without Yetki 0 must otherwise give a reason, and
+                    // giving one skips the yes/no question.
+                    if (Adisyons.Tarih >= DateTime.Now.AddMinutes(-1))
                     {
                         iptal = true;
                     }
@@ -1660,9 +1664,9 @@ namespace TalriVia.Terminal.Ekranlar
             }
             if (urunAyir.ShowDialog() == true)
             {
-                // A new document is split off only when fewer units are chosen than the whole
-                // document holds. Picking everything leaves the document as it is.
-                if (urunAyir.Veris.Sum(s => s.Miktar) < Adisyons.Harekets.Sum(s => s.Miktar))
+                // A new document is split off only when fewer units are chosen than the document's
+                // live (not cancelled) lines hold. Picking everything leaves the document as it is.
+                if (urunAyir.Veris.Sum(s => s.Miktar) < Adisyons.Harekets.Where(s => s.Iptal == 0).Sum(s => s.Miktar))
                 {
                     var newAdisyon = new Adisyon
                     {
@@ -1760,6 +1764,9 @@ namespace TalriVia.Terminal.Ekranlar
                             IslemSonuSayfayiKapat = true,
                             AdisyonId = newAdisyon.Id
                         };
+                        // Prepared before ShowDialog, as the other openers do, so the currencies
+                        // (IlkYukleme) are loaded.
+                        await satis.IslemSonuHazirlik();
                         satis.ShowDialog();
                     }
                 }

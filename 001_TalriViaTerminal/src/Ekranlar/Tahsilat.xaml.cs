@@ -188,16 +188,17 @@ namespace TalriVia.Terminal.Ekranlar
 
                                 // The numeric codes passed to OdemeYapAsync are register payment
                                 // parameters that depend on the payment type. Rows with any other
-                                // type id, such as complimentary, are skipped.
+                                // type id, such as complimentary, are skipped. The ids are the ones
+                                // this window stores: 2 open account, the configured card id.
                                 if (odeme.Odeme_TuruId == 1) // Nakit
                                 {
                                     sonuc = await okcServis.OdemeYapAsync(odeme.AlinanTutar, 1, false, 0);
                                 }
-                                else if (odeme.Odeme_TuruId == 3) // Açık Hesap
+                                else if (odeme.Odeme_TuruId == 2) // Açık Hesap
                                 {
                                     sonuc = await okcServis.OdemeYapAsync(odeme.AlinanTutar, 2, false, 0);
                                 }
-                                else if (odeme.Odeme_TuruId == 2) // Kredi Kart
+                                else if (odeme.Odeme_TuruId == Ana.Ayar.KrediKarti_Odeme_TuruId) // Kredi Kart
                                 {
                                     sonuc = await okcServis.OdemeYapAsync(odeme.AlinanTutar, 2, false, 1);
                                 }

@@ -192,7 +192,7 @@ namespace TalriVia.Terminal.Ekranlar
 
 
                 if (btn.Tag.Equals("Sil"))
-                    simulator.Keyboard.KeyDown(VirtualKeyCode.BACK);
+                    simulator.Keyboard.KeyPress(VirtualKeyCode.BACK);
                 else
                 {
 
@@ -201,34 +201,34 @@ namespace TalriVia.Terminal.Ekranlar
                     switch (tuslar)
                     {
                         case "0":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD0);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD0);
                             break;
                         case "1":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD1);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD1);
                             break;
                         case "2":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD2);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD2);
                             break;
                         case "3":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD3);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD3);
                             break;
                         case "4":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD4);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD4);
                             break;
                         case "5":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD5);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD5);
                             break;
                         case "6":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD6);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD6);
                             break;
                         case "7":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD7);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD7);
                             break;
                         case "8":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD8);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD8);
                             break;
                         case "9":
-                            simulator.Keyboard.KeyDown(VirtualKeyCode.NUMPAD9);
+                            simulator.Keyboard.KeyPress(VirtualKeyCode.NUMPAD9);
                             break;
                         default:
                             // Every keypad button in the XAML is tagged "0" to "9" or "Sil", so

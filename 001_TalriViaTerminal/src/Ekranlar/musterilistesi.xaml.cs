@@ -55,7 +55,6 @@ namespace TalriVia.Terminal.Ekranlar
         {
             InitializeComponent();
             Veri = new ObservableCollection<View_MusteriListesi>();
-            tGrid.KeyDown += tGrid_KeyDown;
         }
 
         /// <summary>
@@ -201,7 +200,8 @@ namespace TalriVia.Terminal.Ekranlar
 
         /// <summary>
         /// Enter on a selected row returns its GuidId through SelectedMusteriId and closes with
-        /// success.
+        /// success. Attached once (XAML); the key is marked handled so the window's KeyDown does
+        /// not pick the row again.
         /// </summary>
         private void tGrid_KeyDown(object sender, KeyEventArgs e)
         {
@@ -209,6 +209,7 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 if(tGrid.SelectedItem is View_MusteriListesi gonder)
                 {
+                    e.Handled = true;
                     SelectedMusteriId = gonder.GuidId;
                     DialogResult = true;
                     Close();
