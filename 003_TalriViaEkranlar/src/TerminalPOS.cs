@@ -140,8 +140,6 @@ namespace TalriVia.Ekranlar
             }
             // Invoke lets the reload update the bound collection from any thread.
             Invoke(() => {
-                // Silinenleri temizle
-                TemizleSilinenTerminaller();
                 // Veris is the grid's data source, so it is cleared and refilled in place rather
                 // than replaced.
                 Veris.Clear();
@@ -149,6 +147,9 @@ namespace TalriVia.Ekranlar
                 {
                     Veris.Add(item);
                 }
+                // Pollers are keyed by the row objects: those of the replaced rows are stopped, and
+                // BaslatCiroIzleme starts one for each new row.
+                TemizleSilinenTerminaller();
                 gridView1.RefreshData();
             });
         }
@@ -204,6 +205,7 @@ namespace TalriVia.Ekranlar
                         {
                             Veris.Add(item);
                         }
+                        TemizleSilinenTerminaller();
                         gridView1.RefreshData();
                     });
 
@@ -345,9 +347,10 @@ namespace TalriVia.Ekranlar
                 wt.TerminalId = selectedecceg.Id;
                 if (wt.ShowDialog() == DialogResult.OK)
                 {
-                    // Only the local variable is reassigned here; the grid shows the change after
-                    // RefreshData.
-                    selectedecceg = wt.Veris;
+                    // The row itself takes the edits, so the grid and its poller use the new values.
+                    selectedecceg.Adi = wt.Veris.Adi;
+                    selectedecceg.Url = wt.Veris.Url;
+                    selectedecceg.Kategori = wt.Veris.Kategori;
 
                     gridView1.RefreshData();
 
@@ -370,6 +373,7 @@ namespace TalriVia.Ekranlar
                         db.terminalBilgisayars.Remove(selectedecceg);
                         db.SaveChanges();
                         gridView1.DeleteSelectedRows();
+                        TemizleSilinenTerminaller();
                     }
                 }
             }
@@ -654,7 +658,8 @@ namespace TalriVia.Ekranlar
                                     }
                                 }
                                 // Each entity group is saved on its own. A failed save is logged
-                                // and the remaining groups and the cutoff update still run.
+                                // and its rows are let go, so the remaining groups and the cutoff
+                                // update still run.
                                 try
                                 {
 
@@ -664,6 +669,7 @@ namespace TalriVia.Ekranlar
                                 {
 
                                     Fonksiyon.WriteLog($"[{terminal.Adi}] Müşteri ekleme hatası: {ex.InnerException?.Message ?? ex.Message}");
+                                    db.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
                                 }
                             }
                             if (adisyonlar != null && adisyonlar.Count > 0)
@@ -702,6 +708,7 @@ namespace TalriVia.Ekranlar
                                 catch (DbUpdateException ex)
                                 {
                                     Fonksiyon.WriteLog($"[{terminal.Adi}] Adisyon ekleme hatası: {ex.InnerException?.Message ?? ex.Message}");
+                                    db.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
 
                                 }
                             }
@@ -730,6 +737,7 @@ namespace TalriVia.Ekranlar
                                 catch (DbUpdateException ex)
                                 {
                                     Fonksiyon.WriteLog($"[{terminal.Adi}] Kasa ekleme hatası: {ex.InnerException?.Message ?? ex.Message}");
+                                    db.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
 
                                 }
                             }
@@ -755,6 +763,7 @@ namespace TalriVia.Ekranlar
                                 catch (DbUpdateException ex)
                                 {
                                     Fonksiyon.WriteLog($"[{terminal.Adi}] Fatura ekleme hatası: {ex.InnerException?.Message ?? ex.Message}");
+                                    db.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
 
                                 }
                             }
