@@ -35,7 +35,7 @@ namespace TalriVia.Cekirdek.Model
         public Guid? MusteriId { get; set; }
 
         public int SiraNo { get; set; }
-        public string SubeNo
+        public string? SubeNo
         {
             get => subeno;
             set => SetProperty(ref subeno, value);
@@ -62,19 +62,19 @@ namespace TalriVia.Cekirdek.Model
             get => tahsilat;
             set => SetProperty(ref tahsilat, value);
         }
-        public string Musteri
+        public string? Musteri
         {
             get => musteri;
             set => SetProperty(ref musteri, value);
         }
         public Guid? PaketId { get; set; }
         public int Kilit { get; set; }
-        public string Aciklama
+        public string? Aciklama
         {
             get => aciklama;
             set => SetProperty(ref aciklama, value);
         }
-        public string IptalSebebi
+        public string? IptalSebebi
         {
             get => iptalsebebi;
             set => SetProperty(ref iptalsebebi, value);

@@ -64,8 +64,8 @@ namespace TalriVia.Cekirdek.Model
         public string? GondericiPk { get; set; }
 
 
-        public string BarkodTuru { get; set; }
-        public string BarkodBaslangic { get; set; }
+        public string? BarkodTuru { get; set; }
+        public string? BarkodBaslangic { get; set; }
         /// <summary>
         /// Nullable, so having no default VAT rate is allowed.
         /// </summary>

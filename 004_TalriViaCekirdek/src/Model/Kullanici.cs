@@ -15,8 +15,8 @@ namespace TalriVia.Cekirdek.Model
         /// Code and permission level must be set when the object is created.
         /// </summary>
         public required string Kodu { get; set; }
-        public string Sifre { get; set; }
-        public string TamAdi { get; set; }
+        public string? Sifre { get; set; }
+        public string? TamAdi { get; set; }
         public required short Yetki { get; set; }
         public short Durum { get; set; }
         /// <summary>

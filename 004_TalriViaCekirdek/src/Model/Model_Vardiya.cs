@@ -15,7 +15,7 @@ namespace TalriVia.Cekirdek.Model
         /// <summary>
         /// Currency data is kept as one text column and is not validated by this class.
         /// </summary>
-        public String JsonParaBirimleri { get; set; }
+        public String? JsonParaBirimleri { get; set; }
         public decimal? KasaAcilisTutari { get; set; }
     }
 }

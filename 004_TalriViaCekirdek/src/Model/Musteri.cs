@@ -28,10 +28,10 @@ namespace TalriVia.Cekirdek.Model
         public ObservableCollection<Musteri_Adres> Adres { get; set; }
 
         [StringLength(11)]
-        public string Vn { get; set; }
+        public string? Vn { get; set; }
 
         [StringLength(70)]
-        public string Vd { get; set; }
+        public string? Vd { get; set; }
         /// <summary>
         /// Not stored; must be filled in by whoever loads the customer.
         /// </summary>
