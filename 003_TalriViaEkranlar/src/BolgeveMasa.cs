@@ -148,6 +148,8 @@ namespace TalriVia.Ekranlar
                     {
                         using (var db = new Veri())
                         {
+                            // The area's tables go with it; else EF would null their UstGrupId.
+                            db.grups.RemoveRange(veri.Grups);
                             db.grups.Remove(veri);
                             db.SaveChanges();
                         }

@@ -34,7 +34,7 @@ namespace TalriVia.Ekranlar
             }
             tDizin.Text = dosyaYolu ?? "";
         }
-        private void bDosyaOlustur_Click(object sender, EventArgs e)
+        private async void bDosyaOlustur_Click(object sender, EventArgs e)
         {
             if (!Directory.Exists(tDizin.Text))
             {
@@ -44,7 +44,7 @@ namespace TalriVia.Ekranlar
 
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(typeof(Bekleyin));
 
-            Task.Run(async () =>
+            var aktarim = Task.Run(async () =>
             {
 
                 using var _context = new Cekirdek.Veri();
@@ -60,11 +60,12 @@ namespace TalriVia.Ekranlar
                     .AsNoTracking()
                     .Include(s => s.Birimler)
                     .Where(s => s.Birimler != null && s.Birimler.Any(a => a.Tart == 1)
-                    && (s.GuncellemeTarihi.HasValue && s.Guncelleme.Date >= baslangicTarihi.Date && s.Guncelleme.Date <= bitisTarihi.Date || baslangicTarihi == new DateTime(2000, 1, 1) && s.Olusturma < DateTime.Now))
+                    && (s.Guncelleme.Date >= baslangicTarihi.Date && s.Guncelleme.Date <= bitisTarihi.Date || baslangicTarihi == new DateTime(2000, 1, 1) && s.Olusturma < DateTime.Now))
                     .ToListAsync();
 
                 // Only the first weighable unit of each product is used. Barcodes shorter than 4
-                // characters are dropped because PluNo takes the last 4. For example, barcode
+                // characters are dropped because PluNo takes the last 4 (the Cas line takes up to
+                // the last 5). For example, barcode
                 // "2701234" gives PluNo "1234" and Bayrak "27". Names are padded or cut to exactly
                 // 28 characters. A price of 12.5 becomes "00001250" (times 100, eight digits).
                 var terazi_urun = urun.Select(a => new
@@ -113,7 +114,7 @@ namespace TalriVia.Ekranlar
 
                         if (tModel.SelectedIndex == 0)
                         {
-                            dosya.WriteLine($"{item.PluNo}\t{convTxt}\t{convTxt}\t{item.Fiyat}\t{item.Life}\t   0\t{item.Barkod.Substring(item.Barkod.Length - 5)} \t{item.Bayrak}\t  0\t");
+                            dosya.WriteLine($"{item.PluNo}\t{convTxt}\t{convTxt}\t{item.Fiyat}\t{item.Life}\t   0\t{item.Barkod.Substring(Math.Max(0, item.Barkod.Length - 5))} \t{item.Bayrak}\t  0\t");
                             say++;
                         }
                         if (tModel.SelectedIndex == 1)
@@ -142,7 +143,11 @@ namespace TalriVia.Ekranlar
                 });
             });
 
+            // The wait form stays until the file is written; an export error is shown once it closes.
+            Exception hata = null;
+            try { await aktarim; } catch (Exception ex) { hata = ex; }
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
+            if (hata != null) DevExpress.Xpf.Core.ThemedMessageBox.Show("Hata", hata.Message);
             TalriVia.Cekirdek.Fonksiyon.KayitDefteriYaz("TeraziAktarimSekli", tAktarimSekli.SelectedIndex.ToString());
             TalriVia.Cekirdek.Fonksiyon.KayitDefteriYaz("TeraziModel", tModel.SelectedIndex.ToString());
             TalriVia.Cekirdek.Fonksiyon.KayitDefteriYaz("TeraziDosyaYolu", tDizin.Text);

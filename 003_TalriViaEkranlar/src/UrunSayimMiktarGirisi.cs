@@ -113,7 +113,7 @@ public partial class UrunSayimMiktarGirisi : XtraForm
             Miktar = Math.Abs(fark),
             Fiyat = model.AlisFiyati,
             Tutar = Math.Abs(fark) * model.AlisFiyati,
-            Barkod = urun.Birimler.FirstOrDefault()?.Barkod ?? "",
+            Barkod = urun.Birimler.FirstOrDefault(b => b.Id == model.BirimId)?.Barkod ?? "",
             SiraNo = 1,
             Kdv = urun.Kdv
         };

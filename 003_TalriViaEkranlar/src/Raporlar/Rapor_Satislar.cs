@@ -129,15 +129,10 @@ namespace TalriVia.Ekranlar.Raporlar
                         // the list do not change the result of Contains.
                         var urunlerr = await baglan.urunlers.AsNoTracking().Where(s => urunIdListesi.Contains(s.Id)).ToListAsync();
 
-                        // With zero tickets in the range, the ticket, payment, user, cash and
-                        // product lists are fetched but discarded and the report dates are not
-                        // updated.
-                        if (temp.Count > 0)
-                        {
-                            Veris.RaporVerileriGetir(temp, kullanicis, odemeyontemi, kasaveri, urunlerr);
-                            Veris.RaporBaslangicTarihi = baslangic;
-                            Veris.RaporBitisTarihi = bitis;
-                        }
+                        // A range with no tickets gives an empty report with its own dates.
+                        Veris.RaporVerileriGetir(temp, kullanicis, odemeyontemi, kasaveri, urunlerr);
+                        Veris.RaporBaslangicTarihi = baslangic;
+                        Veris.RaporBitisTarihi = bitis;
                     }
                 }
                 catch (Exception ex)
@@ -152,8 +147,8 @@ namespace TalriVia.Ekranlar.Raporlar
                 }
             }
 
-            // Veris is replaced only when null, so a run that finds no tickets or fails leaves the
-            // figures and dates of the previous report in place, and callers never receive null.
+            // Veris is replaced only when null, so a run that fails leaves the figures and dates of
+            // the previous report in place, and callers never receive null.
             return Veris = Veris ?? new Rapor_GunlukOzet();
         }
 

@@ -15,7 +15,7 @@ namespace TalriVia.Tests.Ekranlar
     public class EkranTestleri
     {
         [Fact]
-        public void BolgeveMasa_BolgeyiMasalariylaKaydeder()
+        public void BolgeveMasa_BolgeyiMasalariylaKaydederVeSiler()
         {
             VeritabaniKur();
             Calistir(async () =>
@@ -34,6 +34,14 @@ namespace TalriVia.Tests.Ekranlar
             var bolge = db.grups.Include(g => g.Grups).Single(g => g.UstGrupId == null);
             Assert.Equal("Bahçe", bolge.Adi);
             Assert.Equal(new[] { "Masa-1", "Masa-2", "Masa-3" }, bolge.Grups.Select(m => m.Adi).OrderBy(a => a));
+            // Deleting the area, as loaded, takes its tables with it.
+            Calistir(async () =>
+            {
+                var f = Ac<BolgeveMasa>();
+                Isle(f, "bSilBolge_ButtonClick", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(null));
+                f.Close();
+            });
+            Assert.Empty(db.grups.AsNoTracking().ToList());
         }
 
         [Fact]
@@ -56,6 +64,13 @@ namespace TalriVia.Tests.Ekranlar
         {
             VeritabaniKur();
             var birim = UrunEkle();
+            // The product's second unit is counted; its Id sorts last, so it is never the first unit read.
+            using (var k = new Veri())
+            {
+                birim = new Urun_Birim { Id = Guid.Parse("ffffffff-ffff-ffff-ffff-ffffffffffff"), UrunId = birim.UrunId, Barkod = "8690000000028", BirimAdi = "KOLI", Carpan = 12, Fiyat = 200, DovizId = 1 };
+                k.Add(birim);
+                k.SaveChanges();
+            }
             Calistir(async () =>
             {
                 var f = Ac<UrunSayimMiktarGirisi>(s => s.model = new SerbestSayimModel
@@ -78,6 +93,7 @@ namespace TalriVia.Tests.Ekranlar
             Assert.Equal((short)13, db.faturaBasliks.Select(b => b.InOut).Single());
             var satir = Assert.Single(db.faturaBasliks.SelectMany(b => b.Harekets).ToList());
             Assert.Equal(birim.Id, satir.BirimId);
+            Assert.Equal(birim.Barkod, satir.Barkod);
             Assert.Equal(2.5m, satir.Miktar);
         }
 
@@ -109,6 +125,31 @@ namespace TalriVia.Tests.Ekranlar
                 // "Çıkış" lists the sales, of which there are none.
                 Al<ComboBoxEdit>(f, "tGiris").SelectedIndex = 1;
                 Assert.Equal(0, g.RowCount);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void Rapor_Satislar_AdisyonsuzAraligiBosGosterir()
+        {
+            VeritabaniKur();
+            using (var db = new Veri())
+            {
+                db.adisyons.Add(new Adisyon { Id = Guid.NewGuid(), Tarih = DateTime.Today.AddHours(12), SubeNo = "", Kod = "", Musteri = "", Aciklama = "", IptalSebebi = "" });
+                db.SaveChanges();
+            }
+            Calistir(async () =>
+            {
+                var r = new TalriVia.Ekranlar.Raporlar.Rapor_Satislar();
+                var f = Ac<Form>(e => e.Controls.Add(r));
+                await r.VeriGuncelleAsync();
+                Assert.Equal(1, r.Veris.ToplamMusteri);
+                // Yesterday had no bills: the report is empty and dated yesterday.
+                Al<DateEdit>(r, "tTarih1").DateTime = Al<DateEdit>(r, "tTarih2").DateTime = DateTime.Today.AddDays(-1);
+                await r.VeriGuncelleAsync();
+                Assert.Equal(0, r.Veris.ToplamMusteri);
+                Assert.Empty(r.Veris.SatisListesi);
+                Assert.Equal(DateTime.Today.AddDays(-1).AddHours(8), r.Veris.RaporBaslangicTarihi);
                 f.Close();
             });
         }
