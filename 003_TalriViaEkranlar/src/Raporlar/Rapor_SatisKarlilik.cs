@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using TalriVia.Cekirdek;
 using DevExpress.Utils;
 using TalriVia.Cekirdek.RaporModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraSplashScreen;
+using Microsoft.EntityFrameworkCore;
 
 namespace TalriVia.Ekranlar.Raporlar
 {
@@ -33,6 +36,48 @@ namespace TalriVia.Ekranlar.Raporlar
             tSablonList.Properties.Items.AddRange(Uzanti.Dizin_Icerigini_Listele(SablonDosyasiYolu));
             // SelectedIndex 0 assumes the template folder listed at least one file.
             tSablonList.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Loads the purchases and sales up to the end of the chosen range and returns the FIFO
+        /// profit of the range's sales. Earlier sales are costed too, so that they use up the
+        /// purchases they came from before the range's sales are costed.
+        /// </summary>
+        public async Task<object> VeriGuncelleAsync()
+        {
+            if (!SplashScreenManager.FormInPendingState)
+            {
+                try
+                {
+                    SplashScreenManager.ShowForm(typeof(Bekleyin), true, true);
+                    using (var baglan = new Veri())
+                    {
+                        DateTime baslangic = tTarih1.DateTime.Date.Add(tSaat1.Time.TimeOfDay);
+                        DateTime bitis = tTarih2.DateTime.Date.Add(tSaat2.Time.TimeOfDay);
+
+                        var alislar = await baglan.Set<Rapor_KarlilikModel.AlisHareket>().AsNoTracking().Where(s => s.Tarih <= bitis).ToListAsync();
+                        var satislar = await baglan.Set<Rapor_KarlilikModel.SatisHareket>().AsNoTracking().Where(s => s.Tarih <= bitis).ToListAsync();
+                        var urunIdleri = satislar.Select(s => s.UrunId).Distinct().ToList();
+                        var urunBilgileri = await baglan.urunlers.AsNoTracking()
+                            .Where(s => urunIdleri.Contains(s.Id))
+                            .ToDictionaryAsync(s => s.Id, s => new Rapor_KarlilikModel.UrunBilgi { Adi = s.UrunAdi, Kategori = s.Kategori });
+
+                        Veris = new Rapor_KarlilikModel.FifoKarHesaplayici()
+                            .Hesapla(alislar, satislar, urunBilgileri)
+                            .Where(s => s.Tarih >= baslangic)
+                            .ToList();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show("Veri güncellenirken hata oluştu:\n" + ex.Message, "Hata");
+                }
+                finally
+                {
+                    SplashScreenManager.CloseForm();
+                }
+            }
+            return Veris;
         }
 
         private void bYeniTasarim_Click(object sender,EventArgs e)
