@@ -59,7 +59,7 @@ namespace TalriVia.Tests
             }
             using var v = new Veri();
             Assert.Empty(v.Database.GetPendingMigrations());
-            Assert.Equal(new[] { "20250101000000_init", "20250826150244_autogenintcolumn" }, v.Database.GetAppliedMigrations());
+            Assert.Equal(new[] { "20250101000000_init", "20250826150244_autogenintcolumn", "20250901000000_karlilikgorunumleri" }, v.Database.GetAppliedMigrations());
             Assert.Equal(33, SatirSayilari(v).Count);
             Assert.Equal("2031.1.1", v.Info.Single().UygVersiyon);
             Assert.Equal("Admin", v.kullanicis.Single().Kodu);

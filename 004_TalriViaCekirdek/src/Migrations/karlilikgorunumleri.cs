@@ -19,8 +19,8 @@ namespace TalriVia.Cekirdek.Migrations
         {
             migrationBuilder.Sql(@"CREATE VIEW public.""AlisHareket"" AS
 SELECT A.""Id"", C.""UrunId"", B.""Tarih"",
-    (A.""Miktar"" * C.""Carpan"")::numeric AS ""Miktar"",
-    (A.""Fiyat"" * (1 - A.""Indirim"" / 100.0) / NULLIF(C.""Carpan"", 0))::numeric AS ""AlisFiyati""
+    (A.""Miktar"" * C.""Carpan"")::numeric(27,8) AS ""Miktar"",
+    (A.""Fiyat"" * (1 - A.""Indirim"" / 100.0) / NULLIF(C.""Carpan"", 0))::numeric(27,8) AS ""AlisFiyati""
 FROM public.""FaturaHareket"" A
 INNER JOIN public.""FaturaBaslik"" B ON A.""FaturaBaslikId"" = B.""Id""
 INNER JOIN public.""Urun_Birim"" C ON A.""BirimId"" = C.""Id""
@@ -28,8 +28,8 @@ WHERE B.""InOut"" IN (10, 11, 12);");
 
             migrationBuilder.Sql(@"CREATE VIEW public.""SatisHareket"" AS
 SELECT A.""Id"", A.""UrunId"", B.""Tarih"",
-    (A.""Miktar"" * C.""Carpan"")::numeric AS ""Miktar"",
-    (A.""Fiyat"" * (1 - A.""Indirim"" / 100.0) / NULLIF(C.""Carpan"", 0))::numeric AS ""SatisFiyati""
+    (A.""Miktar"" * C.""Carpan"")::numeric(27,8) AS ""Miktar"",
+    (A.""Fiyat"" * (1 - A.""Indirim"" / 100.0) / NULLIF(C.""Carpan"", 0))::numeric(27,8) AS ""SatisFiyati""
 FROM public.""Hareket"" A
 INNER JOIN public.""Adisyon"" B ON A.""AdisyonId"" = B.""Id""
 INNER JOIN public.""Urun_Birim"" C ON A.""BirimId"" = C.""Id""

@@ -18,6 +18,9 @@ namespace TalriVia.Tests.Ekranlar
         /// <summary>The texts of the message boxes shown so far.</summary>
         public static readonly List<string> Mesajlar = new List<string>();
 
+        /// <summary>What to do with the next modal form of each type a handler opens.</summary>
+        private static readonly List<(Type Tur, Action<Form> Isle)> Modallar = new List<(Type, Action<Form>)>();
+
         static Ekran()
         {
             var hazir = new ManualResetEventSlim();
@@ -35,6 +38,22 @@ namespace TalriVia.Tests.Ekranlar
                     {
                         Mesajlar.Add(f.Controls[0].Controls[0].Text);
                         f.DialogResult = f.AcceptButton.DialogResult;
+                    }
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        int sira = Modallar.FindIndex(m => m.Tur == f.GetType());
+                        if (sira < 0) continue;
+                        var isle = Modallar[sira].Isle;
+                        Modallar.RemoveAt(sira);
+                        // Run from the form's own loop, not from this tick, so that the timer goes
+                        // on for what the body opens in turn. A failure is kept for the test, and
+                        // the form is closed so the handler goes on.
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { isle(f); }
+                            catch (Exception ex) { _hata ??= ex; }
+                            if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                        }));
                     }
                 };
                 saat.Start();
@@ -60,10 +79,17 @@ namespace TalriVia.Tests.Ekranlar
         {
             _hata = null;
             Mesajlar.Clear();
+            Modallar.Clear();
             var gorev = (Task)Kopru.Invoke(govde);
             if (!gorev.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screen did not finish.");
             if (_hata != null) ExceptionDispatchInfo.Capture(_hata).Throw();
         }
+
+        /// <summary>
+        /// Drives the next modal form of type T that a handler opens (ShowDialog): the body runs on
+        /// it once it shows; a form the body leaves open is then cancelled.
+        /// </summary>
+        public static void Modal<T>(Action<T> isle) where T : Form => Modallar.Add((typeof(T), f => isle((T)f)));
 
         /// <summary>Opens a screen as the program does (its Load runs).</summary>
         public static T Ac<T>(Action<T> hazirla = null) where T : Form, new()
@@ -75,11 +101,11 @@ namespace TalriVia.Tests.Ekranlar
             return f;
         }
 
-        /// <summary>Calls one of the screen's own handlers, as its control's event would.</summary>
-        public static void Isle(object ekran, string isleyici, EventArgs e = null)
+        /// <summary>Calls one of the screen's own handlers, as its control's event would (from gonderen, else the screen).</summary>
+        public static void Isle(object ekran, string isleyici, EventArgs e = null, object gonderen = null)
         {
             var m = ekran.GetType().GetMethod(isleyici, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            try { m.Invoke(ekran, new object[] { ekran, e ?? EventArgs.Empty }); }
+            try { m.Invoke(ekran, new object[] { gonderen ?? ekran, e ?? EventArgs.Empty }); }
             catch (TargetInvocationException t) { ExceptionDispatchInfo.Capture(t.InnerException).Throw(); }
         }
 
