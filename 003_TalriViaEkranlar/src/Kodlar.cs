@@ -15,7 +15,7 @@ namespace TalriVia.Ekranlar
 
         public string Kodu { get; set; }
         public string Adi { get; set; }
-        public List<Cekirdek.Model.Kodlar> Veris = new List<Cekirdek.Model.Kodlar>();
+        List<Cekirdek.Model.Kodlar> Veris = new List<Cekirdek.Model.Kodlar>();
 
         public Kodlar()
         {
