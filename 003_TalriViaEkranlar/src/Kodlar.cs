@@ -1,69 +1,86 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using TalriVia.Cekirdek;
+using DevExpress.XtraEditors;
+using Microsoft.EntityFrameworkCore;
 
 namespace TalriVia.Ekranlar
 {
     /// <summary>
-    /// Code picker: lists the codes of the group Kodu (KAT1 categories, OK1 shortcut codes, OK2
-    /// printer codes, TRM terminal groups), adds one, and returns OK with the chosen name in Adi.
+    /// The codes of one group (KAT1 categories, OK1 shortcut codes, OK2 printer codes, TRM terminal
+    /// groups): lists them, adds one, and returns OK with the chosen one's name in Adi.
     /// </summary>
-    public class Kodlar : XtraForm
+    public partial class Kodlar : XtraForm
     {
+        /// <summary>The groups in the order of the group list.</summary>
+        static readonly string[] Gruplar = { "KAT1", "OK1", "OK2", "TRM" };
+
         public string Kodu { get; set; }
         public string Adi { get; set; }
-
-        private readonly GridControl gridControl1 = new() { Dock = DockStyle.Fill };
-        private readonly GridView gridView1 = new();
-        private readonly TextEdit tAdi = new() { Dock = DockStyle.Fill };
-        private readonly SimpleButton bEkle = new() { Text = "Ekle", Dock = DockStyle.Right, Width = 80 };
-        private readonly SimpleButton bSec = new() { Text = "Seç", Dock = DockStyle.Bottom, Height = 32 };
-        private List<Cekirdek.Model.Kodlar> Veris = new();
+        List<Cekirdek.Model.Kodlar> Veris = new List<Cekirdek.Model.Kodlar>();
 
         public Kodlar()
         {
-            Text = "Kodlar";
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(360, 420);
-            gridView1.Columns.Add(new GridColumn { FieldName = "Adi", Caption = "Adı", Visible = true, Width = 320 });
-            gridView1.OptionsBehavior.Editable = false;
-            gridControl1.MainView = gridView1;
-            var ust = new Panel { Dock = DockStyle.Top, Height = 30 };
-            ust.Controls.Add(tAdi);
-            ust.Controls.Add(bEkle);
-            Controls.Add(gridControl1);
-            Controls.Add(ust);
-            Controls.Add(bSec);
-            Load += Kodlar_Load;
-            bEkle.Click += bEkle_Click;
-            bSec.Click += bSec_Click;
+            InitializeComponent();
+            if (Fonksiyon.dil != null)
+            {
+                Text = colAdi.Caption = Fonksiyon.dil.Kodlar;
+                bEkle.Text = Fonksiyon.dil.YeniEkle;
+                bSec.Text = Fonksiyon.dil.Tamam;
+                simpleButton2.Text = Fonksiyon.dil.Vazgec;
+            }
         }
 
         private void Kodlar_Load(object sender, EventArgs e)
         {
-            using Veri db = new();
-            Veris = db.kodlars.Where(k => k.Kodu == Kodu).OrderBy(k => k.Adi).ToList();
             gridControl1.DataSource = Veris;
+            // A caller that names a group gets only that group; the main window (no group) may
+            // switch between them.
+            int sira = Array.IndexOf(Gruplar, Kodu);
+            tGrup.Enabled = sira < 0;
+            tGrup.SelectedIndex = Math.Max(sira, 0);
+            Listele();
+        }
+
+        private void tGrup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tGrup.SelectedIndex < 0) return;
+            Kodu = Gruplar[tGrup.SelectedIndex];
+            Listele();
+        }
+
+        private void Listele()
+        {
+            using (Veri baglan = new Veri())
+            {
+                Veris.Clear();
+                Veris.AddRange(baglan.kodlars.AsNoTracking().Where(s => s.Kodu == Kodu).OrderBy(s => s.Adi).ToList());
+            }
             gridView1.RefreshData();
         }
 
         private void bEkle_Click(object sender, EventArgs e)
         {
-            string adi = tAdi.Text?.Trim();
-            if (string.IsNullOrEmpty(adi) || Veris.Any(k => k.Adi == adi))
-                return;
-            var kod = new Cekirdek.Model.Kodlar { Kodu = Kodu, Adi = adi, Olusturma = DateTime.Now, Guncelleme = DateTime.Now };
-            using (Veri db = new())
+            string adi = tAdi.Text.Trim();
+            if (adi.Length == 0) return;
+            if (Veris.Any(s => s.Adi == adi))
             {
-                db.kodlars.Add(kod);
-                db.SaveChanges();
+                XtraMessageBox.Show(Fonksiyon.dil?.MukerrerKayit ?? "Bu kayıt zaten var.", Fonksiyon.dil?.Bilgi ?? "Bilgi");
+                return;
             }
-            Veris.Add(kod);
+            var kod = new Cekirdek.Model.Kodlar { Kodu = Kodu, Adi = adi };
+            using (Veri baglan = new Veri())
+            {
+                baglan.kodlars.Add(kod);
+                baglan.SaveChanges();
+            }
             tAdi.Text = "";
+            Veris.Add(kod);
             gridView1.RefreshData();
-            gridView1.FocusedRowHandle = Veris.Count - 1;
+            gridView1.MoveLast();
+        }
+
+        private void tAdi_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) bEkle.PerformClick();
         }
 
         private void bSec_Click(object sender, EventArgs e)
