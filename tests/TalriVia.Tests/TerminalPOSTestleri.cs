@@ -118,7 +118,7 @@ namespace TalriVia.Tests
         [Fact]
         public void SatislariIceriAl_BirKezAktarirCiroServistenGelir()
         {
-            var musteri = new Musteri { Id = Guid.NewGuid(), Kodu = "M1", Adi = "Ali", Olusturma = _simdi, Guncelleme = _simdi };
+            var musteri = new Cekirdek.Model.Musteri { Id = Guid.NewGuid(), Kodu = "M1", Adi = "Ali", Olusturma = _simdi, Guncelleme = _simdi };
             DepoyaSatisYaz(musteri);
             Calistir(async () =>
             {
@@ -162,7 +162,7 @@ namespace TalriVia.Tests
         }
 
         /// <summary>The terminal's open shift, and one customer, bill, cash movement and invoice.</summary>
-        private void DepoyaSatisYaz(Musteri musteri)
+        private void DepoyaSatisYaz(Cekirdek.Model.Musteri musteri)
         {
             Yaz("vardiya", new[] { new Model_Vardiya { Id = 1, KullaniciId = 1, VardiyaBaslangicTarihi = _simdi.AddHours(-1) } });
             Yaz("musteri", new[] { musteri });
