@@ -146,7 +146,7 @@ namespace TalriVia.Tests
         public void SatislariIceriAl_KaydedilemeyenGrupDigerleriniDurdurmaz()
         {
             // A customer without its required code cannot be saved.
-            DepoyaSatisYaz(new Musteri { Id = Guid.NewGuid(), Adi = "Kodsuz", Olusturma = _simdi, Guncelleme = _simdi });
+            DepoyaSatisYaz(new Cekirdek.Model.Musteri { Id = Guid.NewGuid(), Adi = "Kodsuz", Olusturma = _simdi, Guncelleme = _simdi });
             Calistir(async () =>
             {
                 var f = Ac<TerminalPOS>();
