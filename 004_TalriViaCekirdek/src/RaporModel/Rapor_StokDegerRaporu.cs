@@ -13,9 +13,9 @@ namespace TalriVia.Cekirdek.RaporModel
         public Guid BirimId { get; set; }
         public string? Barkod { get; set; }
         public string? UrunAdi { get; set; }
-        public string Kategori { get; set; }
+        public string? Kategori { get; set; }
         public string? KisayolKodu { get; set; }
-        public string YaziciKodu { get; set; }
+        public string? YaziciKodu { get; set; }
         public decimal Fiyat { get; set; }
         public decimal PaketFiyat { get; set; }
         public decimal AlisFiyati { get; set; }
