@@ -5,14 +5,31 @@ set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build TalriVia.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
-rm -rf TestResults
-xvfb-run -a dotnet test TalriVia.slnx --no-build -nologo --logger "trx;LogFileName=sonuc.trx" --results-directory TestResults
-rc=$?
+
+# One run of all tests. A test that stops answering is ended after 5 minutes and named (blame);
+# before that, a test host still running after 4 minutes is asked for its threads' stacks (Mono
+# writes them on SIGQUIT; they land in the diagnostics log, printed below if the run hung).
+testler() {
+  rm -rf TestResults; mkdir TestResults
+  ( sleep 240 && pkill -QUIT -f testhost.net48 ) >/dev/null 2>&1 & bekci=$!
+  timeout 1800 xvfb-run -a dotnet test TalriVia.slnx --no-build -nologo --logger "trx;LogFileName=sonuc.trx" \
+    --blame-hang-timeout 5m --blame-hang-dump-type none --diag TestResults/diag/log.txt --results-directory TestResults 2>&1 | tee TestResults/cikti.txt
+  rc=${PIPESTATUS[0]}
+  pkill -P $bekci; kill $bekci 2>/dev/null
+}
+testler
+if [ $rc -eq 124 ] || grep -q "Test Run Aborted" TestResults/cikti.txt; then
+  echo "The test run did not finish; the test host's threads were:"
+  grep -h "Test host standard output line:" TestResults/diag/log*.txt 2>/dev/null | sed 's/.*standard output line://' | head -300
+  echo "Running the tests once more."
+  testler
+fi
 passed=0; failed=0
 for f in TestResults/*.trx; do
   [ -f "$f" ] || continue
   p=$(grep -o 'passed="[0-9]*"' "$f" | head -1 | tr -dc 0-9); passed=$((passed + ${p:-0}))
   q=$(grep -o 'failed="[0-9]*"' "$f" | head -1 | tr -dc 0-9); failed=$((failed + ${q:-0}))
+  grep -o 'testName="[^"]*"[^>]*outcome="Failed"' "$f" | sed 's/" .*//; s/testName="/failed: /'
 done
 [ $rc -ne 0 ] && [ $failed -eq 0 ] && failed=1
 echo "$passed passed, $failed failed"

@@ -25,6 +25,7 @@ namespace TalriVia.Tests
         /// <summary>A fresh database with one terminal (as TerminalEkle writes it) and its service running.</summary>
         public TerminalPOSTestleri()
         {
+            VeritabaniKur();
             var dinleyici = new TcpListener(IPAddress.Loopback, 0);
             dinleyici.Start();
             int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
@@ -32,7 +33,6 @@ namespace TalriVia.Tests
             _servis = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppContext.BaseDirectory, "TerminalServisi.exe")}\" {port} \"{_depo}\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.StartsWith("Dinleniyor", _servis.StandardOutput.ReadLine());
-            VeritabaniKur();
             using var db = new Veri();
             db.terminalBilgisayars.Add(new TerminalBilgisayar
             {

@@ -25,7 +25,13 @@ namespace TalriVia.Tests.Ekranlar
         {
             var hazir = new ManualResetEventSlim();
             Control kopru = null;
+            Exception baslamadi = null;
             var t = new Thread(() =>
+            {
+                try { Baslat(); }
+                catch (Exception e) { baslamadi = e; hazir.Set(); }
+            }) { IsBackground = true };
+            void Baslat()
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Application.ThreadException += (s, e) => _hata = e.Exception;
@@ -59,10 +65,11 @@ namespace TalriVia.Tests.Ekranlar
                 saat.Start();
                 hazir.Set();
                 Application.Run();
-            }) { IsBackground = true };
+            }
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            hazir.Wait();
+            if (!hazir.Wait(TimeSpan.FromSeconds(60)) || baslamadi != null)
+                throw new InvalidOperationException("The screens' thread did not start.", baslamadi);
             Kopru = kopru;
         }
 
@@ -80,7 +87,10 @@ namespace TalriVia.Tests.Ekranlar
             _hata = null;
             Mesajlar.Clear();
             Modallar.Clear();
-            var gorev = (Task)Kopru.Invoke(govde);
+            // A handler that stops in a dialog nobody answers must fail the test, not hang the run.
+            var calisan = Kopru.BeginInvoke(govde);
+            if (!calisan.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screen did not finish: " + string.Join(" | ", Mesajlar));
+            var gorev = (Task)Kopru.EndInvoke(calisan);
             if (!gorev.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("The screen did not finish.");
             if (_hata != null) ExceptionDispatchInfo.Capture(_hata).Throw();
         }

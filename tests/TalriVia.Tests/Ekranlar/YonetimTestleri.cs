@@ -50,6 +50,7 @@ namespace TalriVia.Tests.Ekranlar
             Exception hata = null;
             var program = new Thread(() => { try { Program.Main(); } catch (Exception e) { hata = e; } });
             program.SetApartmentState(ApartmentState.STA);
+            program.IsBackground = true;
             program.Start();
             try
             {
