@@ -20,7 +20,8 @@ testler() {
 testler
 if [ $rc -eq 124 ] || grep -q "Test Run Aborted" TestResults/cikti.txt; then
   echo "The test run did not finish; the test host's threads were:"
-  grep -h "Test host standard output line:" TestResults/diag/log*.txt 2>/dev/null | sed 's/.*standard output line://' | head -300
+  grep -h "Test host standard output line:" TestResults/diag/log*.txt 2>/dev/null | sed 's/.*standard output line://' \
+    | grep -E '^ *"|TalriVia|Windows\.Forms|Npgsql|EntityFramework' | head -200
   echo "Running the tests once more."
   testler
 fi
