@@ -14,7 +14,7 @@ dotnet build TalriVia.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 f
 testler() {
   rm -rf TestResults; mkdir TestResults
   ( sleep 240 && pkill -QUIT -f testhost.net48 ) >/dev/null 2>&1 & bekci=$!
-  timeout 1800 xvfb-run -a dotnet test TalriVia.slnx --no-build -nologo --logger "trx;LogFileName=sonuc.trx" \
+  timeout 900 xvfb-run -a dotnet test TalriVia.slnx --no-build -nologo --logger "trx;LogFileName=sonuc.trx" \
     --blame-hang-timeout 5m --blame-hang-dump-type none --diag TestResults/diag/log.txt --results-directory TestResults 2>&1 | tee TestResults/cikti.txt
   rc=${PIPESTATUS[0]}
   pkill -P $bekci; kill $bekci 2>/dev/null
