@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 # No X input method: Mono's XIM filtering crashed (SIGSEGV in XFilterEvent) with two WinForms threads.
 export MONO_WINFORMS_XIM_STYLE=disabled
+# A Mono crash ends the test host at once instead of attaching gdb for native stacks.
+export MONO_DEBUG=no-gdb-backtrace
 dotnet build TalriVia.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 
 # One run of all tests. A test that stops answering is ended after 5 minutes and named (blame);
