@@ -401,7 +401,8 @@ namespace TalriVia.Terminal.Ekranlar
                             var _window = new Tahsilat
                             { 
                                 Owner = this,
-                                AdisyonTutar = _adisyon.AraToplam
+                                AdisyonTutar = _adisyon.AraToplam,
+                                Adisyons = _adisyon
                             };
                             if (_window.ShowDialog() == true)
                             {

@@ -51,6 +51,9 @@ namespace TalriVia.Terminal.Ekranlar
 
         public event PropertyChangedEventHandler PropertyChanged;
         public Satis SatisFrm { get; set; }
+        private Adisyon adisyon;
+        /// <summary>The bill being paid: the sale window's, or the one the delivery screen hands in.</summary>
+        public Adisyon Adisyons { get => SatisFrm?.Adisyons ?? adisyon; set => adisyon = value; }
         public ObservableCollectionCore<Odeme> Veri
         {
             get => veri;
@@ -169,7 +172,7 @@ namespace TalriVia.Terminal.Ekranlar
                             {
                                 bekle.Aciklama = "Fiş başlatılıyor...";
 
-                                if (!await okcServis.FisBaslatAsync(SatisFrm.Adisyons))
+                                if (!await okcServis.FisBaslatAsync(Adisyons))
                                 {
                                     bekle.Aciklama = "Fiş başlatılamadı!";
                                     await Task.Delay(2000);
@@ -223,7 +226,7 @@ namespace TalriVia.Terminal.Ekranlar
 
                             // The receipt is closed with a reference made from the POS number and
                             // the bill id.
-                            if (!await okcServis.FisBitirAsync($"{Ana.Ayar.PosNo}-{SatisFrm.Adisyons.Id}"))
+                            if (!await okcServis.FisBitirAsync($"{Ana.Ayar.PosNo}-{Adisyons.Id}"))
                             {
                                 bekle.Aciklama = "Fiş kapatılamadı!";
                                 await Task.Delay(2000);
@@ -313,8 +316,8 @@ namespace TalriVia.Terminal.Ekranlar
                 if (satir != null)
                 {
                     // Removing a type-2 row (an open-account payment) clears the customer chosen
-                    // for it. This is not done when Pakets is set.
-                    if (satir.Odeme_TuruId.Equals(2) && SatisFrm.Pakets == null)
+                    // for it. This is not done for a delivery (Pakets set, or the delivery screen's bill).
+                    if (satir.Odeme_TuruId.Equals(2) && SatisFrm != null && SatisFrm.Pakets == null)
                     {
                         SatisFrm.Adisyons.MusteriId = null;
                     }
@@ -381,7 +384,7 @@ namespace TalriVia.Terminal.Ekranlar
                         // Once the receipt is cancelled, every line's OKC mark is reset to 0. The
                         // bill then no longer records lines as sent to the register.
                         await Task.Run(() => Ana.Okc.Fis_Iptal());
-                        foreach (Hareket item in SatisFrm.Adisyons.Harekets)
+                        foreach (Hareket item in Adisyons.Harekets)
                         {
                             item.OKC = 0;
                         }
@@ -502,8 +505,7 @@ namespace TalriVia.Terminal.Ekranlar
                                 // payment lands on it. The Enter path then completes that receipt.
                                 if (Ana.Okc.DurumKodu == 1)
                                 {
-                                    var currentSale = SatisFrm;
-                                    var baslatildi = await okcServisi.FisBaslatAsync(currentSale.Adisyons);
+                                    var baslatildi = await okcServisi.FisBaslatAsync(Adisyons);
                                     if (baslatildi == false)
                                     {
                                         OzelMesajKutusu.Show("Hata", "Fiş başlatılamadı!");
