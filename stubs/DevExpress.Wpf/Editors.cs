@@ -514,6 +514,12 @@ namespace DevExpress.Xpf.Editors
             set => BorderThickness = value ? new Thickness(1) : new Thickness(0);
         }
 
+        public string DisplayMember
+        {
+            get => DisplayMemberPath;
+            set => DisplayMemberPath = value;
+        }
+
         public BaseEditStyleSettings? StyleSettings
         {
             get => _stil;

@@ -229,7 +229,6 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
                     OzelMesajKutusu.Show("Bilgi", hata, MessageBoxButton.OK);
                     if (gg != null)
                     {
-                        gg.Visibility = Visibility.Visible;
                         gg.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                         gg.ShowDialog();
                     }
@@ -630,7 +629,6 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
         Giris gg = Application.Current.Windows.OfType<Giris>().LastOrDefault();
 
         gg.Owner = this;
-        gg.Visibility = Visibility.Visible;
         gg.WindowStartupLocation = WindowStartupLocation.CenterScreen;
         gg.ShowDialog();
     }

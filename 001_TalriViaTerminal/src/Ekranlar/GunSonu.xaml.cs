@@ -69,7 +69,7 @@ namespace TalriVia.Terminal.Ekranlar
         /// </summary>
         private async void bZRaporu_Click(object sender, RoutedEventArgs e)
         {
-            if (Ana.Okc.OKC_Baglanti)
+            if (Ana.Okc != null && Ana.Okc.OKC_Baglanti)
             {
                 LutfenBekleyin bekle = new LutfenBekleyin() { Owner = this, Baslik = "Ökc İşlemi", Aciklama = "Z Raporu Yazdırılıyor..", Scale = Ana.Ayar.Olcek };
                 bekle.Show();
@@ -122,7 +122,7 @@ namespace TalriVia.Terminal.Ekranlar
         /// </summary>
         private async void bXRaporu_Click(object sender, RoutedEventArgs e)
         {
-            if (Ana.Okc.OKC_Baglanti)
+            if (Ana.Okc != null && Ana.Okc.OKC_Baglanti)
             {
                 LutfenBekleyin bekle = new LutfenBekleyin() { Owner = this, Baslik = "Ökc İşlemi", Aciklama = "X Raporu Yazdırılıyor..", Scale = Ana.Ayar.Olcek };
                 bekle.Show();

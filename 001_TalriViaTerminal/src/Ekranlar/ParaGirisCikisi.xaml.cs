@@ -99,6 +99,7 @@ namespace TalriVia.Terminal.Ekranlar
                 {
                     Tarih = DateTime.Now,
                     Islem = Islem,
+                    InOut = InOut,
                     KullaniciId = Ana.User.Id,
                     Odeme_TuruId = 1,
                 };
