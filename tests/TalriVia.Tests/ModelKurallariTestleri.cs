@@ -22,6 +22,34 @@ namespace TalriVia.Tests
             Assert.Equal((0m, 150m, -40m), (adisyon.ToplamTutar, adisyon.IptalToplami, adisyon.Toplam));
         }
 
+        static Model_Kampanya Kampanya(int id, params Model_KampanyaSartlari[] sartlar) =>
+            new Model_Kampanya { Id = id, Adi = "K" + id, BaslangicTarihi = DateTime.Now.AddDays(-1), BitisTarihi = DateTime.Now.AddDays(1), Sartlari = sartlar.ToList() };
+
+        /// <summary>
+        /// Tea 3 × 10 and water 20: campaign 1 (3 teas: 10 %, and a bill of 40: 5) gives 8; campaign
+        /// 2 (a bill of 100) gives nothing. Once the teas are cancelled neither applies.
+        /// </summary>
+        [Fact]
+        public void KampanyaKosulunuTutanIndirimiUygular()
+        {
+            var cay = Guid.NewGuid();
+            var caySatiri = new Hareket { UrunId = cay, Miktar = 3, Fiyat = 10 };
+            var adisyon = new Adisyon { Id = Guid.NewGuid(), Harekets = new ObservableCollection<Hareket> { caySatiri, new Hareket { UrunId = Guid.NewGuid(), Miktar = 1, Fiyat = 20 } } };
+            var kampanyalar = new[]
+            {
+                Kampanya(1, new Model_KampanyaSartlari { Turu = 41, MinimumMiktar = 3, YuzdeIndirim = 10, KampanyaUrunleri = new List<Model_KampanyaUrunleri> { new Model_KampanyaUrunleri { UrunId = cay } } },
+                            new Model_KampanyaSartlari { Turu = 40, MinimumTutar = 40, IndirimTutari = 5 }),
+                Kampanya(2, new Model_KampanyaSartlari { Turu = 40, MinimumTutar = 100, IndirimTutari = 20 }),
+            };
+            var uygulanan = Assert.Single(adisyon.KampanyaUygula(kampanyalar));
+            Assert.Equal((1, adisyon.Id, 8m), (uygulanan.KampanyaId, uygulanan.AdisyonId, uygulanan.IndirimTutari));
+            adisyon.HesaplaDegerler();
+            Assert.Equal((50m, 8m, 42m, 42m), (adisyon.ToplamTutar, adisyon.Indirim, adisyon.AraToplam, adisyon.Toplam));
+            caySatiri.Iptal = 1;
+            Assert.Empty(adisyon.KampanyaUygula(kampanyalar));
+            Assert.Equal((0m, 20m), (adisyon.Indirim, adisyon.Toplam));
+        }
+
         [Fact]
         public void HareketOzellikVeIndirimle()
         {

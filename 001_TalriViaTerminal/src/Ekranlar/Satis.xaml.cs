@@ -109,8 +109,34 @@ namespace TalriVia.Terminal.Ekranlar
             }
         }
 
+        /// <summary>Each applied campaign of a bill, once recorded through Set_Kampanya.</summary>
+        private readonly HashSet<(Guid AdisyonId, int KampanyaId)> kaydedilenKampanyalar = new HashSet<(Guid, int)>();
+
+        /// <summary>
+        /// Applies the chosen campaigns to the bill, whose totals then show the discount, and
+        /// records each applied campaign once for the saved bill with the amount deducted.
+        /// </summary>
         public async void KampanyaHesapla()
         {
+            if (_kampanyaHesaplaCalisiyor || Adisyons == null || KampanyaUygulamas == null) return;
+            _kampanyaHesaplaCalisiyor = true;
+            try
+            {
+                foreach (var uygulama in Adisyons.KampanyaUygula(KampanyaUygulamas))
+                {
+                    var anahtar = (uygulama.AdisyonId, uygulama.KampanyaId);
+                    if (uygulama.AdisyonId != Guid.Empty && !kaydedilenKampanyalar.Contains(anahtar) && await Api.Set_Kampanya(uygulama) is true)
+                        kaydedilenKampanyalar.Add(anahtar);
+                }
+            }
+            catch (Exception ex)
+            {
+                OzelMesajKutusu.Show("Hata", "Kampanya uygulanamadı:\n" + ex.Message);
+            }
+            finally
+            {
+                _kampanyaHesaplaCalisiyor = false;
+            }
         }
         public Adisyon Adisyons
         {

@@ -338,6 +338,39 @@ namespace TalriVia.Cekirdek.Model
             OnPropertyChanged(nameof(AraToplam));
             OnPropertyChanged(nameof(Toplam));
         }
+
+        /// <summary>
+        /// Recomputes the totals and deducts the campaigns that hold for this bill today (and, where
+        /// one names a customer, for that customer's bill). Each condition the bill meets gives its
+        /// IndirimTutari, or YuzdeIndirim percent of what it was measured on: amount-based (40) the
+        /// bill's AraToplam reaching MinimumTutar, quantity-based (41) the live lines of its products
+        /// reaching MinimumMiktar. The totals then stay as set (KampanyaHesaplamaModu) until the next
+        /// call; the applied campaigns are returned with the amount deducted.
+        /// </summary>
+        public List<Model_KampanyaUygulama> KampanyaUygula(IEnumerable<Model_Kampanya> kampanyalar)
+        {
+            KampanyaHesaplamaModu = false;
+            HesaplaDegerler();
+            var uygulananlar = new List<Model_KampanyaUygulama>();
+            foreach (var kampanya in kampanyalar.Where(k => k.BaslangicTarihi <= DateTime.Now && DateTime.Now <= k.BitisTarihi && (k.MusteriId == null || k.MusteriId == MusteriId)))
+            {
+                decimal tutar = 0;
+                foreach (var sart in (kampanya.Sartlari ?? new List<Model_KampanyaSartlari?>()).Where(s => s != null))
+                {
+                    var satirlar = (Harekets ?? new ObservableCollection<Hareket>()).Where(h => h.Iptal != 1 && sart.KampanyaUrunleri != null && sart.KampanyaUrunleri.Any(u => u.UrunId == h.UrunId)).ToList();
+                    decimal olcu = sart.Turu == 40 ? AraToplam : satirlar.Sum(h => h.Toplam);
+                    bool tuttu = sart.Turu == 40 ? AraToplam >= (sart.MinimumTutar ?? 0) : sart.Turu == 41 && satirlar.Any() && satirlar.Sum(h => h.Miktar) >= (sart.MinimumMiktar ?? 0);
+                    if (tuttu) tutar += sart.IndirimTutari ?? Math.Round(olcu * (sart.YuzdeIndirim ?? 0) / 100, 2);
+                }
+                if (tutar > 0) uygulananlar.Add(new Model_KampanyaUygulama { KampanyaId = kampanya.Id, AdisyonId = Id, IndirimTutari = tutar, Aciklama = kampanya.Adi });
+            }
+            decimal indirim = uygulananlar.Sum(u => u.IndirimTutari);
+            Indirim += indirim;
+            AraToplam -= indirim;
+            Toplam -= indirim;
+            KampanyaHesaplamaModu = uygulananlar.Count > 0;
+            return uygulananlar;
+        }
         #endregion
     }
 }
