@@ -3,7 +3,6 @@
 # PostgreSQL given by TALRIVIA_TEST_DB (.ci/run starts one). Prints "N passed, M failed" last.
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
 # No X input method: Mono's XIM filtering crashed (SIGSEGV in XFilterEvent) with two WinForms threads.
 export MONO_WINFORMS_XIM_STYLE=disabled
 # A Mono crash ends the test host at once instead of attaching gdb for native stacks.

@@ -79,7 +79,8 @@ namespace TalriVia.Ekranlar
         private void tIslemTuru_EditValueChanged(object sender, EventArgs e)
         {
             var data = tIslemTuru.GetSelectedDataRow() as ComboBoxItem;
-            if (data != null) tIslemAciklama.Text = data.Adi;
+            // The hidden box is never validated, so its binding never writes: the record takes the name.
+            if (data != null) Veris.Islem = tIslemAciklama.Text = data.Adi;
         }
 
         private void bKaydet_Click(object sender, EventArgs e)

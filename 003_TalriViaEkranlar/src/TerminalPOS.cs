@@ -247,7 +247,7 @@ namespace TalriVia.Ekranlar
                                 if (terminalEntity != null)
                                 {
                                     // LokalTarih is the cutoff for the next delta push. It is set
-                                    // only after all four steps have been called for this
+                                    // only after all four steps have succeeded for this
                                     // terminal.
                                     terminalEntity.LokalTarih = DateTime.Now;
                                     db.SaveChanges();
@@ -459,6 +459,7 @@ namespace TalriVia.Ekranlar
                 {
                     System.Windows.Forms.MessageBox.Show("Ürün eşitleme hatası: " + ex.Message);
                 });
+                throw;
             }
         }
 
@@ -491,14 +492,15 @@ namespace TalriVia.Ekranlar
 
 
 
-            // Progress advances even when the post fails; only the wait-form text tells the two
-            // apart.
+            // Progress advances even when the post fails; the failed post then fails the terminal's
+            // sync.
             Invoke(() =>
             {
                 SplashScreenManager.Default.SetWaitFormDescription(response.IsSuccessStatusCode ? "Firma bilgileri eşitlendi." : "Info aktarımı başarısız.");
                 terminal.Value += 25;
                 gridView1.RefreshData();
             });
+            response.EnsureSuccessStatusCode();
         }
 
         private async Task EsitleKodlar(Veri db, TerminalBilgisayar terminal, HttpClient client)
@@ -528,6 +530,7 @@ namespace TalriVia.Ekranlar
                 terminal.Value += 25;
                 gridView1.RefreshData();
             });
+            response.EnsureSuccessStatusCode();
         }
 
         private async Task EsitleKullanicilar(Veri db, TerminalBilgisayar terminal, HttpClient client)
@@ -559,6 +562,7 @@ namespace TalriVia.Ekranlar
                 terminal.Value += 25;
                 gridView1.RefreshData();
             });
+            response.EnsureSuccessStatusCode();
         }
 
 

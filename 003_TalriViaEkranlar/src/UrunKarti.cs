@@ -135,7 +135,7 @@ namespace TalriVia.Ekranlar
         {
             Kaydet(true);
         }
-        private void Kaydet(bool Kapat = false)
+        private bool Kaydet(bool Kapat = false)
         {
             using (Veri baglan = new Veri())
             {
@@ -150,7 +150,7 @@ namespace TalriVia.Ekranlar
                     if (baglan.urun_Birims.Any(b => barkodlar.Contains(b.Barkod) && b.UrunId != veri.Id))
                     {
                         XtraMessageBox.Show("Bu barkod(lar) başka bir ürünle çakışıyor.");
-                        return;
+                        return false;
                     }
 
                     // Update attaches the whole graph to a new context. Entities with a set key
@@ -162,10 +162,12 @@ namespace TalriVia.Ekranlar
                     {
                         DialogResult = DialogResult.OK;
                     }
+                    return true;
                 }
                 else
                 {
                     XtraMessageBox.Show(string.Format(Fonksiyon.dil?.GerekliAlan ?? "** Ürün adı girmeden devam edemezsiniz!", Fonksiyon.dil?.Adi));
+                    return false;
                 }
             }
         }
@@ -218,8 +220,9 @@ namespace TalriVia.Ekranlar
             if (tBirimAdi.Text.Length >= 2)
             {
                 // The product is saved first, without closing the form, and only then is the unit
-                // added to the in-memory list. A unit name shorter than 2 characters is ignored.
-                Kaydet(false);
+                // added to the in-memory list; not when the save was refused. A unit name shorter
+                // than 2 characters is ignored.
+                if (!Kaydet(false)) return;
                 using (Veri baglan = new Veri())
                 {
                     veri.Birimler.Add(new Urun_Birim()

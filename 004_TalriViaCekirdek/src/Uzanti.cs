@@ -462,12 +462,12 @@ public static class Uzanti
                 .AsNoTracking()
                 .ToListAsync()).FirstOrDefault();
 
-            if (mtb is not null)
+            // With no earlier movement there is no row: the balance before is 0.
             {
-                raporKasaHareket.OncekiBakiye = mtb.Bakiye ?? 0;
+                raporKasaHareket.OncekiBakiye = mtb?.Bakiye ?? 0;
                 // InOut 0 adds the amount to the balance, any other value subtracts it;
                 // OncekiBakiye is the balance returned for the movement's date and customer.
-                raporKasaHareket.SonrakiBakiye = (mtb.Bakiye ?? 0) + (Veris.Tutar * ((Veris.InOut == 0 ? 1 : -1)));
+                raporKasaHareket.SonrakiBakiye = raporKasaHareket.OncekiBakiye + (Veris.Tutar * ((Veris.InOut == 0 ? 1 : -1)));
             }
         }
 
@@ -499,14 +499,14 @@ public static class Uzanti
                 .AsNoTracking()
                 .ToListAsync()).FirstOrDefault();
 
-            if (mtb is not null)
+            // With no earlier movement there is no row: the balance before is 0.
             {
-                raporFatura.OncekiBakiye = mtb.Bakiye ?? 0;
+                raporFatura.OncekiBakiye = mtb?.Bakiye ?? 0;
                 // Invoice types 10, 11 and 12 (purchase, expense voucher, producer receipt in
                 // ToFaturaTuru) raise the customer's balance; all others, such as sales and
                 // returns, lower it.
                 int[] kk = { 10, 11, 12 };
-                raporFatura.SonrakiBakiye = (mtb.Bakiye ?? 0) + (Veris.Toplam * ((kk.Contains((int)Veris.InOut) ? 1 : -1)));
+                raporFatura.SonrakiBakiye = raporFatura.OncekiBakiye + (Veris.Toplam * ((kk.Contains((int)Veris.InOut) ? 1 : -1)));
             }
         }
 

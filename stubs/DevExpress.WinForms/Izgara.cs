@@ -240,7 +240,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             set => Odakla(value >= 0 && value < RowCount ? value : YokSatir);
         }
 
-        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount && _liste != null ? _liste[_satirlar[rowHandle]] : null;
+        /// <summary>The row of a handle; none (null) for a handle whose row the bound list no longer holds.</summary>
+        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount && _liste != null && _satirlar[rowHandle] < _liste.Count ? _liste[_satirlar[rowHandle]] : null;
         public object GetFocusedRow() => GetRow(_odak);
         public int GetFocusedDataSourceRowIndex() => _odak >= 0 && _odak < RowCount ? _satirlar[_odak] : -1;
         public object GetRowCellValue(int rowHandle, GridColumn column) => Oku(GetRow(rowHandle), column?.FieldName);

@@ -38,7 +38,8 @@ namespace FastReport
 
         public void Load(string fileName)
         {
-            Sablon = XDocument.Load(fileName);
+            // The file itself is read: XDocument.Load would take the name as a URI.
+            Sablon = XDocument.Parse(File.ReadAllText(fileName));
             FileName = fileName;
             PreparedText = null;
         }
@@ -96,18 +97,30 @@ namespace FastReport
             else yield return kaynak;
         }
 
-        private static string Yaz(object? satir)
+        /// <summary>
+        /// The row's values; with ic, a nested object's own values in braces and each row of a
+        /// nested list on a line of its own under the row (one level deep).
+        /// </summary>
+        private static string Yaz(object? satir, bool ic = true)
         {
             if (satir == null) return "";
+            var altSatirlar = new List<object>();
             var ozellikler = satir.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0);
-            return string.Join("; ", ozellikler.Select(p =>
+            string metin = string.Join("; ", ozellikler.Select(p =>
             {
                 object? deger;
                 try { deger = p.GetValue(satir); } catch { deger = null; }
                 if (deger is IEnumerable alt && !(deger is string))
-                    deger = "[" + alt.Cast<object>().Count() + "]";
+                {
+                    var liste = alt.Cast<object>().ToList();
+                    if (ic) altSatirlar.AddRange(liste);
+                    deger = "[" + liste.Count + "]";
+                }
+                else if (ic && deger != null && deger.ToString() == deger.GetType().ToString())
+                    deger = "{" + Yaz(deger, false) + "}";
                 return p.Name + "=" + deger;
             }));
+            return metin + string.Concat(altSatirlar.Select(a => Environment.NewLine + "    " + Yaz(a, false)));
         }
 
         public void Dispose() { }

@@ -90,6 +90,24 @@ namespace TalriVia.Tests
         }
 
         [Fact]
+        public void Esitle_BasarisizAdimEsitlemeyiBasarisizSayar()
+        {
+            using (var db = new Veri()) { db.kodlars.Add(new Cekirdek.Model.Kodlar { Kodu = "TRM", Adi = "Salon" }); db.SaveChanges(); }
+            // A folder where the service keeps the codes: setkodlar answers 500.
+            Directory.CreateDirectory(Path.Combine(_depo, "kodlar.json"));
+            Calistir(async () =>
+            {
+                var f = Ac<TerminalPOS>();
+                Isle(f, "bEsitle_Click");
+                await Bekle(() => Mesajlar.Count == 2);
+                Assert.Contains("❌ Şube 1", Mesajlar[1]);
+                f.Close();
+            });
+            using var v = new Veri();
+            Assert.True(v.terminalBilgisayars.Single().LokalTarih < _simdi);
+        }
+
+        [Fact]
         public void Duzenle_SatirYeniAdiAlir()
         {
             Calistir(async () =>

@@ -16,11 +16,8 @@ namespace TalriVia.Tests
         static TestVeritabani()
         {
             string ini = "[PostgreSQL]\nConnectionString=" + Baglanti + "\n";
-            // Under Mono the path is not rooted: with MONO_IOMAP=all it is read as folders below the
-            // program's folder.
-            string klasor = AppContext.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(klasor, "C:", "Dornedex", "TalriVia"));
-            File.WriteAllText(Path.Combine(klasor, "C:", "Dornedex", "TalriVia", "db_config.ini"), ini);
+            // Under Mono the path is not rooted: it is one file of that whole name in the program's folder.
+            File.WriteAllText(Path.Combine(AppContext.BaseDirectory, @"C:\Dornedex\TalriVia\db_config.ini"), ini);
         }
 
         /// <summary>Drops the test database, so that the next use starts from nothing.</summary>

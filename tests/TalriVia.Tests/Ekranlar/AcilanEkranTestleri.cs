@@ -79,37 +79,46 @@ namespace TalriVia.Tests.Ekranlar
             Assert.Equal(su.Id, Assert.Single(grup.SecilebilirUrunler).BirimId);
         }
 
+        /// <summary>
+        /// A customer's first movement, a cash out of 30 chosen on the slip: saved as ÇIKIŞ, and its
+        /// preview (template in the folder of the whole Windows name) shows the balance 0 before, −30 after.
+        /// </summary>
         [Fact]
-        public void Dekont_YazdirIleOnizler()
+        public void Dekont_CikisiKaydederYazdirIleOnizler()
         {
             VeritabaniKur();
             TalriVia.Program.User = new Kullanici { Id = 1, Kodu = "Admin", Yetki = 0 };
-            string klasor = Path.Combine(Path.GetTempPath(), "dekont_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(klasor);
-            File.WriteAllText(Path.Combine(klasor, "Dekont.frx"), Fonksiyon.BosRaporDosyasiFastReport);
+            var musteri = MusteriEkle("Ali Veli", "5551112233");
+            string klasor = @"C:\Dornedex\Dizayn\Dekont\";
+            SablonYaz(klasor, "Dekont.frx");
             string onizleme = null;
-            Calistir(async () =>
+            try
             {
-                var f = Ac<Dekont>(d => d.InOut = 0);
-                f.Veris.Tutar = 150;
-                Modal<Yazdir>(y =>
+                Calistir(async () =>
                 {
-                    // Mono maps no Windows path: the screen reads the templates of a folder of the test's own.
-                    Assert.Equal(@"C:\Dornedex\Dizayn\Dekont\", y.SablonDosyasiYolu);
-                    y.SablonDosyasiYolu = klasor + "/";
-                    Isle(y, "Yazdir_Load");
-                    Isle(y, "bOnizleme_Click");
-                    onizleme = Al<FastReport.Preview.PreviewControl>(y, "documentViewer1").Text;
+                    var f = Ac<Dekont>(d => d.MusteriId = musteri);
+                    var islem = Al<LookUpEdit>(f, "tIslemTuru");
+                    islem.EditValue = 1;
+                    islem.DoValidate();
+                    f.Veris.Tutar = 30;
+                    Modal<Yazdir>(y =>
+                    {
+                        Isle(y, "bOnizleme_Click");
+                        onizleme = Al<FastReport.Preview.PreviewControl>(y, "documentViewer1").Text;
+                    });
+                    Isle(f, "bYazdir_Click");
+                    await Bekle(() => onizleme != null);
+                    f.Close();
                 });
-                Isle(f, "bYazdir_Click");
-                await Bekle(() => onizleme != null);
-                f.Close();
-            });
-            Directory.Delete(klasor, true);
+            }
+            finally { Directory.Delete(klasor, true); }
             Assert.StartsWith("Dekont", onizleme);
-            Assert.Contains("SonrakiBakiye=", onizleme);
+            Assert.Contains("Islem=ÇIKIŞ", onizleme);
+            Assert.Contains("OncekiBakiye=0;", onizleme);
+            Assert.Contains("SonrakiBakiye=-30", onizleme);
             using var db = new Veri();
-            Assert.Equal(150m, db.kasaHarekets.Single().Tutar);
+            var hareket = db.kasaHarekets.Single();
+            Assert.Equal(("ÇIKIŞ", (short)1, 30m), (hareket.Islem, hareket.InOut, hareket.Tutar));
         }
 
         [Fact]

@@ -47,6 +47,41 @@ namespace TalriVia.Tests.Ekranlar
             Assert.Equal(25m, db.urun_Birims.Single(b => b.Id == birim.Id).Fiyat);
         }
 
+        /// <summary>Sil removes the unused Lahmacun and marks the sold Ayran passive; the grid repaints over the reloaded list.</summary>
+        [Fact]
+        public void Urunler_SilKullanilmayaniSilerSatilaniPasifYapar()
+        {
+            VeritabaniKur();
+            var lahmacun = UrunEkle("Lahmacun", "8690000000012");
+            var ayran = UrunEkle("Ayran", "8690000000029");
+            using (var db = new Veri())
+            {
+                var adisyonId = Guid.NewGuid();
+                db.adisyons.Add(new Adisyon
+                {
+                    Id = adisyonId, Tarih = DateTime.Now, Kod = "A1",
+                    Harekets = new ObservableCollection<Hareket> { new Hareket { Id = Guid.NewGuid(), AdisyonId = adisyonId, UrunId = ayran.UrunId, BirimId = ayran.Id, UrunAdi = "Ayran", Barkod = ayran.Barkod, BirimAdi = "ADET", Miktar = 1, Fiyat = 20 } },
+                });
+                db.SaveChanges();
+            }
+            Calistir(async () =>
+            {
+                var f = Ac<TalriVia.Ekranlar.Urunler>();
+                var g = Al<GridView>(f, "gridView1");
+                await Bekle(() => g.RowCount == 2);
+                var tablo = Al<GridControl>(f, "gridControl1").Controls.OfType<DataGridView>().Single();
+                foreach (DataGridViewRow satir in tablo.Rows) satir.Selected = true;
+                Isle(f, "bSil_ItemClick", new DevExpress.XtraBars.ItemClickEventArgs(null));
+                // The list is emptied while its query runs: the grid repaints over it.
+                tablo.Refresh();
+                await Bekle(() => f.veri.Count == 1 && g.RowCount == 0);
+                f.Close();
+            });
+            using var v = new Veri();
+            Assert.False(v.urunlers.Any(u => u.Id == lahmacun.UrunId));
+            Assert.Equal(0, v.urunlers.Single(u => u.Id == ayran.UrunId).Durum);
+        }
+
         [Fact]
         public void UrunKarti_YeniUrunuUretilenEan13BirimiyleKaydeder()
         {
@@ -62,6 +97,10 @@ namespace TalriVia.Tests.Ekranlar
             Calistir(async () =>
             {
                 var f = Ac<UrunKarti>();
+                // A unit is added once the card is saved: not while the save is refused (no name).
+                Al<TextEdit>(f, "tBirimAdi").Text = "KOLİ";
+                Isle(f, "bBirimEkle_Click");
+                Assert.Single(f.veri.Birimler);
                 var adi = Al<TextEdit>(f, "tUrunAdi");
                 adi.Text = "Çay";
                 adi.DoValidate();
@@ -132,16 +171,13 @@ namespace TalriVia.Tests.Ekranlar
                 });
                 db.SaveChanges();
             }
-            // The report's template folder, given whole: Mono's Directory.GetFiles lists no folder named
-            // by a relative path with backslashes (C:\Dornedex\...), MONO_IOMAP or not.
-            string klasor = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rapor-" + Guid.NewGuid())).FullName;
-            File.WriteAllText(Path.Combine(klasor, "Stok.frx"), Fonksiyon.BosRaporDosyasiFastReport);
+            string klasor = @"C:\Dornedex\Dizayn\Raporlar\StokDegerRaporu\";
+            SablonYaz(klasor, "Stok.frx");
             try
             {
                 Calistir(async () =>
                 {
                     var r = new Rapor_StokDegerRaporu();
-                    typeof(Rapor_StokDegerRaporu).GetField("SablonDosyasiYolu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(r, klasor);
                     var f = Ac<Form>(e => e.Controls.Add(r));
                     var onizleme = Al<FastReport.Preview.PreviewControl>(r, "documentViewer1");
                     Isle(r, "bOnizleme_Click");

@@ -81,6 +81,16 @@ namespace TalriVia.Tests.Ekranlar
             veri.Database.Migrate();
         }
 
+        /// <summary>
+        /// An empty template in the folder of the screen's whole Windows name (such as
+        /// C:\Dornedex\Dizayn\Dekont\) in the working folder, as the README has it made under Mono.
+        /// </summary>
+        public static void SablonYaz(string klasor, string ad)
+        {
+            Directory.CreateDirectory(klasor);
+            File.WriteAllText(Path.Combine(klasor, ad), Fonksiyon.BosRaporDosyasiFastReport);
+        }
+
         /// <summary>Runs the body on the screens' thread and waits for it to finish.</summary>
         public static void Calistir(Func<Task> govde)
         {

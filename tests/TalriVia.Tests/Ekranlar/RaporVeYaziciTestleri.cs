@@ -41,9 +41,9 @@ namespace TalriVia.Tests.Ekranlar
         }
 
         [Theory]
-        [InlineData("mRaporEnvanter_Click", "Urunler=[1]")]
-        [InlineData("mRaporUrunler_Click", "UrunAdi=Su;")]
-        public void Rapor_VerisiniOnizlemeyeHazirlar(string menu, string beklenen)
+        [InlineData("mRaporEnvanter_Click", @"C:\Dornedex\Dizayn\Raporlar\Envanter\", "Kalan=5")]
+        [InlineData("mRaporUrunler_Click", @"C:\Dornedex\Dizayn\Raporlar\Urunler\", "UrunAdi=Su;")]
+        public void Rapor_VerisiniOnizlemeyeHazirlar(string menu, string klasor, string beklenen)
         {
             VeritabaniKur();
             var birim = new Urun_Birim { Barkod = "8690000000012", BirimAdi = "ADET", Carpan = 1, Fiyat = 20, DovizId = 1 };
@@ -62,9 +62,7 @@ namespace TalriVia.Tests.Ekranlar
                 });
                 db.SaveChanges();
             }
-            // Mono lists no C:\Dornedex\... folder: the report reads the templates of a folder of the test's own.
-            string klasor = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rapor-" + Guid.NewGuid())).FullName;
-            File.WriteAllText(Path.Combine(klasor, "Liste.frx"), Fonksiyon.BosRaporDosyasiFastReport);
+            SablonYaz(klasor, "Liste.frx");
             try
             {
                 Calistir(async () =>
@@ -72,8 +70,6 @@ namespace TalriVia.Tests.Ekranlar
                     var y = Ac<Yonetim>();
                     Isle(y, menu);
                     var r = Assert.Single(Al<Panel>(y, "pIcerik").Controls.Cast<Control>());
-                    r.GetType().GetField("SablonDosyasiYolu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(r, klasor);
-                    Isle(r, r.GetType().Name + "_Load");
                     var onizleme = Al<FastReport.Preview.PreviewControl>(r, "documentViewer1");
                     Isle(r, "bOnizleme_Click");
                     await Bekle(() => onizleme.Text.Length > 0);
