@@ -79,8 +79,10 @@ namespace TalriVia.Ekranlar
         private void tIslemTuru_EditValueChanged(object sender, EventArgs e)
         {
             var data = tIslemTuru.GetSelectedDataRow() as ComboBoxItem;
-            // The hidden box is never validated, so its binding never writes: the record takes the name.
-            if (data != null) Veris.Islem = tIslemAciklama.Text = data.Adi;
+            if (data != null) tIslemAciklama.Text = data.Adi;
+            // The hidden box's binding never writes back: once it is bound (after Load has shown the
+            // record's own name), the record takes the chosen name.
+            if (data != null && tIslemAciklama.DataBindings.Count > 0) Veris.Islem = data.Adi;
         }
 
         private void bKaydet_Click(object sender, EventArgs e)
