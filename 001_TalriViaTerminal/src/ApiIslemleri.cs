@@ -380,6 +380,7 @@ namespace TalriVia.Terminal
         {
             var _data = await ApiClient.PostAsync<Rapor_IstekModel>("Giris_Servis/Rapor_Satislar", veri);
             // Veri is turned back into JSON text with ToString and then parsed as the sales list.
+            if (_data == null || _data.Veri == null) return new();
             return Newtonsoft.Json.JsonConvert.DeserializeObject<List<Adisyon>>(_data.Veri.ToString()) ?? new();
         }
         public async Task<List<Urunler>> Rapor_Urunler(List<Guid> Uruns)
