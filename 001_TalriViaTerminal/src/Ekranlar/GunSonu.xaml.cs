@@ -190,7 +190,14 @@ namespace TalriVia.Terminal.Ekranlar
 
         private async void bVeriYenile_Click(object sender, RoutedEventArgs e)
         {
-            await RaporOlustur();
+            try
+            {
+                await RaporOlustur();
+            }
+            catch (Exception ex)
+            {
+                OzelMesajKutusu.Show("Hata", $"Beklenmeyen istisna oluştu:\n{ex.Message}", MessageBoxButton.OK);
+            }
         }
 
         private bool isProcessing = false;
