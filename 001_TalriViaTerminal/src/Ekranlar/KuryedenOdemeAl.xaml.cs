@@ -97,7 +97,7 @@ namespace TalriVia.Terminal.Ekranlar
         {
             var temp = await Api.KullaniciGetir(3);
             // Only couriers whose OdemeTipi is 0 or unset are offered on this screen.
-            Kuryes = temp.Where(s => s.OdemeTipi == 0 || s.OdemeTipi == null).ToList();
+            Kuryes = temp?.Where(s => s.OdemeTipi == 0 || s.OdemeTipi == null).ToList() ?? new List<Kullanici>();
             // With no matching courier KuryeId becomes 0 and nothing is loaded until one is
             // picked.
             KuryeId = Kuryes.Count > 0 ? Kuryes[0].Id : 0;
