@@ -212,6 +212,7 @@ namespace TalriVia.Terminal.Ekranlar
                         writer.WriteLine(logMessage);
                 }
             };
+            Closed += (s, a) => timer.Stop();
             timer.Start();
         }
         #endregion
