@@ -214,10 +214,7 @@ namespace TalriVia.Terminal.Ekranlar
                 int temp = 0;
                 foreach (var urunGrup in grub.SecilebilirUrunler)
                 {
-                    if (Harekets.Ozelliks.FirstOrDefault(s => s.BirimId == urunGrup.BirimId) != null)
-                    {
-                        temp++;
-                    }
+                    temp += Harekets.Ozelliks.Count(s => s.BirimId == urunGrup.BirimId);
                 }
                 if (temp < grub.Miktar)
                 {
