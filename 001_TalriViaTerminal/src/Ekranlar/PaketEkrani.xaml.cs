@@ -239,12 +239,11 @@ namespace TalriVia.Terminal.Ekranlar
                             Owner = Ana
                         };
                         // If the new-customer dialog is cancelled MusteriId stays null or
-                        // Guid.Empty; the check below lets Guid.Empty through, so Satis is then
-                        // opened with an empty customer Id.
+                        // Guid.Empty; the check below then skips opening Satis.
                         if (_tempmusteri.ShowDialog() == true)
                             _yenisiparis.MusteriId = _tempmusteri.Veri.Id;
                     }
-                    if (_yenisiparis.MusteriId != null)
+                    if (_yenisiparis.MusteriId != null && _yenisiparis.MusteriId != Guid.Empty)
                     {
                         var _Window = new Satis()
                         {
