@@ -195,7 +195,7 @@ public partial class TartiliUrunEkle : ThemedWindow, INotifyPropertyChanged
     /// </summary>
     private void bDara_Click(object sender, RoutedEventArgs e)
     {
-        Ana.teraziServisi.TeraziDara(Ana.Ayar.TeraziModel);
+        Ana?.teraziServisi?.TeraziDara(Ana.Ayar.TeraziModel);
     }
 
     // Event aboneliklerini kapanırken kaldır (leak önle)
