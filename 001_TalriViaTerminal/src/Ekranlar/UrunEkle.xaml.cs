@@ -96,6 +96,9 @@ namespace TalriVia.Terminal.Ekranlar
                     Harekets.Tutar = fiyat * Harekets.Miktar * dvz.Kur;
                     Harekets.BirimAdi = urun_birim.BirimAdi;
                     Harekets.BirimId = urun_birim.Id;
+                    Harekets.Barkod = urun_birim.Barkod;
+                    Harekets.Tart = urun_birim.Tart;
+                    Harekets.Etiket = urun_birim.Etiket;
 
 
 
