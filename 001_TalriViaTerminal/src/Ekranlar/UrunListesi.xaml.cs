@@ -120,6 +120,7 @@ namespace TalriVia.Terminal.Ekranlar
         {
             // Fewer than three characters never searches. The grid keeps whatever results it last
             // showed.
+            Anahtar = e.NewValue?.ToString();
             if (string.IsNullOrWhiteSpace(Anahtar) || Anahtar.Length < 3) return;
 
             // Cancelling the previous token means only the latest keystroke's search reaches the
@@ -139,6 +140,7 @@ namespace TalriVia.Terminal.Ekranlar
                 // keystroke leaves the previous results visible.
                 Veri.Clear();
                 var liste = await Api.Get_Urunler(Anahtar);
+                if (token.IsCancellationRequested) return;
                 foreach (var item in liste) Veri.Add(item);
             }
             catch (TaskCanceledException) { }
