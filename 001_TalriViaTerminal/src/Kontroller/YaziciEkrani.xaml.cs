@@ -201,9 +201,14 @@ namespace TalriVia.Terminal.Kontroller
                 Rapor.PrintSettings.Copies = KopyaSayisi;
                 if (SayfaSecimiDurumu)//sayfa seçimi yapıldıysa
                 {
-                    // With a range of 3 to 5 this yields "3,4,5". SonSayfa below IlkSayfa gives a
-                    // negative count and Enumerable.Range throws; equal values print that one
+                    // With a range of 3 to 5 this yields "3,4,5". SonSayfa below IlkSayfa is
+                    // refused with a message; equal values print that one
                     // page.
+                    if (SonSayfa < IlkSayfa)
+                    {
+                        OzelMesajKutusu.Show("Bilgi", "Son sayfa ilk sayfadan küçük olamaz!", MessageBoxButton.OK);
+                        return;
+                    }
                     Rapor.PrintSettings.PageNumbers = string.Join(",", Enumerable.Range(IlkSayfa, SonSayfa - IlkSayfa + 1));
                 }
                 Rapor.Prepare();
