@@ -459,8 +459,9 @@ namespace TalriVia.Terminal
                 // Pavo yazıcıları için de durum kontrol
                 if (_okc is PavoOkcAdapter)
                 {
-                    // Pavo is not polled in a loop; this reads the state left by the last OKCDurum
-                    // call made in this object.
+                    // Pavo is not polled in a loop; the state is read once after closing the
+                    // receipt.
+                    _okc.OKCDurum();
                     if (_okc.DurumKodu == 1) return true; // IDLE
                 }
                 
