@@ -30,16 +30,14 @@ public class RoogoSiparis
         return "";
     }
     /// <summary>
-    /// Posts one order; false for a null order or a non-success status, while network errors
-    /// propagate as exceptions.
+    /// Posts one order; false for a null order, package or customer, or a non-success status,
+    /// while network errors propagate as exceptions.
     /// </summary>
     public async Task<bool> SiparisYaz(Adisyon adisyon, Paket_Hareket? paket, Musteri? musteri, ComboBoxItem item)
     {
-        if (adisyon == null)
+        if (adisyon == null || paket == null || musteri == null)
             return false;
 
-        // musteri and paket are dereferenced here without a null check even though both are
-        // declared nullable.
         RooGo_FoodOrder siparis = new RooGo_FoodOrder()
         {
             id = adisyon.Id.ToString(),
