@@ -13,7 +13,7 @@ namespace TalriVia.Guncelleme
         // HttpClient sınıfı, DI öncesi uygulamalarda genelde static bir nesne olarak kullanılır
         private static readonly HttpClient client = new HttpClient();
 
-        public async Task DosyaIndirAsync(string url, string hedefDosya, ProgressBar progressBar, TextBlock durumMesaji)
+        public async Task<bool> DosyaIndirAsync(string url, string hedefDosya, ProgressBar progressBar, TextBlock durumMesaji)
         {
             try
             {
@@ -52,10 +52,12 @@ namespace TalriVia.Guncelleme
                     progressBar.Dispatcher.Invoke(() => progressBar.Value = 100);
                     durumMesaji.Dispatcher.Invoke(() => durumMesaji.Text = "Dosya başarıyla indirildi! 🚀");
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 durumMesaji.Dispatcher.Invoke(() => durumMesaji.Text = "Hata: " + ex.Message);
+                return false;
             }
         }
     }

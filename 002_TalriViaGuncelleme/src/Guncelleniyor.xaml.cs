@@ -52,7 +52,7 @@ namespace TalriVia.Guncelleme
                 var dosya = Path.GetFileName(new Uri(url).AbsolutePath);
                 Dosyalar.Add(dosya);
                 var indirme = new DosyaIndirme();
-                await indirme.DosyaIndirAsync(url, indirmeKlasoru + "\\" + dosya, ProgressBarGuncelleme, DurumMesaji);
+                if (!await indirme.DosyaIndirAsync(url, indirmeKlasoru + "\\" + dosya, ProgressBarGuncelleme, DurumMesaji)) return;
             }
 
             foreach (var dosya in Dosyalar)
