@@ -121,7 +121,7 @@ namespace TalriVia.Guncelleme
             var hostAddresses = Dns.GetHostAddresses(Dns.GetHostName());
             if (IPAddress.TryParse(Url.Host, out var urlAddress))
             {
-                return hostAddresses.Contains(urlAddress);
+                return IPAddress.IsLoopback(urlAddress) || hostAddresses.Contains(urlAddress);
             }
             else
             {
