@@ -109,6 +109,12 @@ namespace TalriVia.Ekranlar
 
         private async void bYazdir_Click(object sender, EventArgs e)
         {
+            if (Veris.Tutar <= 0)
+            {
+                ThemedMessageBox.Show("Bilgi", "Tutar alanı \"0\" sıfır olamaz.");
+                return;
+            }
+
             using (Veri baglan = new Veri())
             {
                 // The entry is saved before printing so the report is built from the stored
