@@ -373,7 +373,7 @@ namespace TalriVia.Ekranlar
             this.tIlce.EditValue = "";
             this.tIlce.Location = new System.Drawing.Point(366, 123);
             this.tIlce.Name = "tIlce";
-            this.tIlce.Properties.MaxLength = 11;
+            this.tIlce.Properties.MaxLength = 0;
             this.tIlce.Size = new System.Drawing.Size(200, 28);
             this.tIlce.TabIndex = 19;
             // 
