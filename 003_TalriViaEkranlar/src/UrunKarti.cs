@@ -105,7 +105,7 @@ namespace TalriVia.Ekranlar
                         Ozellik = new ObservableCollection<Urun_Ozellik>(),
                         MenuGrups = new ObservableCollection<Urun_MenuGrubu>() { },
 
-                        Kdv=info.VarsayilanKdv??10,
+                        Kdv=info?.VarsayilanKdv??10,
                         Durum = 1,
                         DovizId = 1,
                         UrunTuru=0,
