@@ -134,6 +134,11 @@ namespace TalriVia.Ekranlar
                     // The edited row is matched to its unit by BirimId. The shown name is the
                     // product name plus the unit's OzAdi, for example "Su" + " " + "1L".
                     var birim = urunkarti.veri.Birimler.FirstOrDefault(s => s.Id == dr.BirimId);
+                    if (birim == null)
+                    {
+                        bAra.PerformClick();
+                        return;
+                    }
 
                     dr.Id = urunkarti.veri.Id;
                     dr.Barkod = birim.Barkod;
@@ -578,6 +583,10 @@ namespace TalriVia.Ekranlar
                 catch (IOException ex)
                 {
                     XtraMessageBox.Show($"An error occurred while reading the file: {ex.Message}", "Error");
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show($"An error occurred while importing the products: {ex.Message}", "Error");
                 }
             }
         }
