@@ -418,7 +418,7 @@ namespace TalriVia.Ekranlar
 					.ToList();
 
 				// User ids are taken only from the lines of the first order found.
-				List<int> userIds = adisyons.FirstOrDefault()?.Harekets.Select(s => s.GarsonId).ToList();
+				List<int> userIds = adisyons.FirstOrDefault()?.Harekets.Select(s => s.GarsonId).ToList() ?? new List<int>();
 
 				List<Kullanici> kullanicilar = db.kullanicis.AsNoTracking().Where(s => userIds.Contains(s.Id)).ToList();
 
@@ -434,7 +434,7 @@ namespace TalriVia.Ekranlar
 
 				// Each line's printer code is replaced with the product's current code. When the
 				// product no longer exists, the line keeps its own code.
-				foreach (Hareket item in adisyon.Harekets)
+				foreach (Hareket item in adisyon?.Harekets ?? Enumerable.Empty<Hareket>())
 				{
 					Cekirdek.Model.Urunler? urun = db.urunlers.AsNoTracking().FirstOrDefault(s => s.Id.Equals(item.UrunId));
 					if(urun!=null )
@@ -444,7 +444,8 @@ namespace TalriVia.Ekranlar
 				}
 
 				// The caller's code is stamped on the order. It defaults to "".
-				adisyon.Kod = Kodu;
+				if (adisyon != null)
+					adisyon.Kod = Kodu;
 
 				Report_AdisyonYazici adisyonYazici = new Report_AdisyonYazici()
 				{
