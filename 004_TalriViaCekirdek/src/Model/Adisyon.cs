@@ -94,7 +94,7 @@ namespace TalriVia.Cekirdek.Model
             get => harekets;
             set
             {
-                if (harekets != null)
+                if (harekets != null && !ReferenceEquals(harekets, value))
                 {
                     harekets.CollectionChanged -= HareketlerChanged;
                 }
@@ -120,7 +120,7 @@ namespace TalriVia.Cekirdek.Model
             get => odemes;
             set
             {
-                if (odemes != null)
+                if (odemes != null && !ReferenceEquals(odemes, value))
                 {
                     odemes.CollectionChanged -= OdemelerChanged;
                 }
