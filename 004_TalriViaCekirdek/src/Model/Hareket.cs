@@ -180,7 +180,7 @@ namespace TalriVia.Cekirdek.Model
             get => ozelliks;
             set
             {
-                if (ozelliks != null)
+                if (ozelliks != null && !ReferenceEquals(ozelliks, value))
                 {
                     ozelliks.CollectionChanged -= Ozelliks_CollectionChanged;
                 }
