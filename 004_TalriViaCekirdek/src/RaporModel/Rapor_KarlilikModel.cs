@@ -131,6 +131,9 @@ namespace TalriVia.Cekirdek.RaporModel
                 // Results are collected in the sorted sale order.
                 var sonuc = new List<KarHesapSonucu>(satSirasi.Count);
 
+                // Last unit cost touched per product, kept after its layers are removed.
+                var sonBilinenMaliyet = new Dictionary<Guid, decimal>();
+
                 foreach (var s in satSirasi)
                 {
                     decimal kalanSatisMiktar = s.Miktar;
@@ -138,12 +141,13 @@ namespace TalriVia.Cekirdek.RaporModel
                     decimal? lastCost = null;
 
                     // With no queue, or a queue already emptied by earlier sales, the whole
-                    // quantity is short and there is no last known cost, so the last-cost policy
-                    // yields zero here.
+                    // quantity is short and the last-cost policy uses the product's last known
+                    // cost, or zero if none was ever seen.
                     if (!fifo.TryGetValue(s.UrunId, out var kuyruk) || kuyruk.First == null)
                     {
+                        sonBilinenMaliyet.TryGetValue(s.UrunId, out var oncekiMaliyet);
                         maliyetTutar += EksikStokMaliyeti(
-                            eksikStokPolitikasi, kalanSatisMiktar, 0m, s);
+                            eksikStokPolitikasi, kalanSatisMiktar, oncekiMaliyet, s);
                         sonuc.Add(BuildSonuc(s, urunBilgileri, maliyetTutar));
                         continue;
                     }
@@ -157,6 +161,7 @@ namespace TalriVia.Cekirdek.RaporModel
                         // Kept so a shortfall after draining the queue can be priced at the last
                         // layer touched.
                         lastCost = k.BirimMaliyet;
+                        sonBilinenMaliyet[s.UrunId] = k.BirimMaliyet;
                         // A layer of exactly the remaining quantity is removed here rather than
                         // left at zero. Example: layers 5@10 and 10@12, sale of 8 costs 5*10 +
                         // 3*12 = 86, leaving 7@12.
