@@ -413,7 +413,7 @@ namespace TalriVia.Cekirdek
             }
 
             // İPTAL EDİLEN ADİSYONLARIN ÖDEMELERİNİN SİLİNMESİ
-            foreach (var entry in ChangeTracker.Entries<Adisyon>())
+            foreach (var entry in ChangeTracker.Entries<Adisyon>().ToList())
             {
                 if (entry.State == EntityState.Modified || entry.State == EntityState.Added)
                 {
@@ -452,7 +452,7 @@ namespace TalriVia.Cekirdek
             }
 
             // İPTAL EDİLEN ADİSYONLARIN ÖDEMELERİNİN SİLİNMESİ
-            foreach (var entry in ChangeTracker.Entries<Adisyon>())
+            foreach (var entry in ChangeTracker.Entries<Adisyon>().ToList())
             {
                 if (entry.State == EntityState.Modified || entry.State == EntityState.Added)
                 {
