@@ -20,6 +20,12 @@ namespace TalriVia.Tests
             adisyon.Iptal = 1;
             adisyon.HesaplaDegerler();
             Assert.Equal((0m, 150m, -40m), (adisyon.ToplamTutar, adisyon.IptalToplami, adisyon.Toplam));
+            // The same lists given again still drive the totals.
+            adisyon.Harekets = adisyon.Harekets;
+            adisyon.Odemes = adisyon.Odemes;
+            adisyon.Harekets.Add(Satir(20));
+            adisyon.Odemes.Add(new Odeme { Tutar = 10 });
+            Assert.Equal((170m, -50m), (adisyon.IptalToplami, adisyon.Toplam));
         }
 
         static Model_Kampanya Kampanya(int id, params Model_KampanyaSartlari[] sartlar) =>
@@ -57,6 +63,10 @@ namespace TalriVia.Tests
             Assert.Equal((23m, 2.3m, 20.7m), (hareket.IndirimsizToplam, hareket.IndirimTutari, hareket.Toplam));
             hareket.Iptal = 1;
             Assert.Equal((0m, 0m), (hareket.IndirimsizToplam, hareket.Toplam));
+            hareket.Iptal = 0;
+            hareket.Ozelliks = hareket.Ozelliks;
+            hareket.Ozelliks.Add(new Hareket_Ozellik { Tutar = 2.5m });
+            Assert.Equal(28m, hareket.IndirimsizToplam);
         }
 
         [Fact]
@@ -73,16 +83,16 @@ namespace TalriVia.Tests
         {
             var urun = Guid.NewGuid();
             var alislar = new[] { (5m, 10m, 1), (10m, 12m, 2) }.Select(a => new Rapor_KarlilikModel.AlisHareket { UrunId = urun, Miktar = a.Item1, AlisFiyati = a.Item2, Tarih = new DateTime(2031, 1, a.Item3) });
-            var satislar = new[] { (10m, 4), (8m, 3) }.Select(s => new Rapor_KarlilikModel.SatisHareket { UrunId = urun, Miktar = s.Item1, SatisFiyati = 20, Tarih = new DateTime(2031, 1, s.Item2) });
+            var satislar = new[] { (10m, 4), (8m, 3), (2m, 5) }.Select(s => new Rapor_KarlilikModel.SatisHareket { UrunId = urun, Miktar = s.Item1, SatisFiyati = 20, Tarih = new DateTime(2031, 1, s.Item2) });
             return new Fifo().Hesapla(alislar, satislar, new Dictionary<Guid, Rapor_KarlilikModel.UrunBilgi>(), null, politika).Select(s => s.Maliyet).ToList();
         }
 
-        /// <summary>Layers 5@10 and 10@12: a sale of 8 costs 86, the next sale of 10 finds only 7@12 left.</summary>
+        /// <summary>Layers 5@10 and 10@12: a sale of 8 costs 86, the next sale of 10 finds only 7@12 left, and a sale of 2 after that none.</summary>
         [Fact]
         public void FifoKarYeterliVeEksikAlisla()
         {
-            Assert.Equal(new[] { 86m, 120m }, FifoMaliyetleri(Fifo.EksikStokPolitikasi.SonBilinenMaliyet));
-            Assert.Equal(new[] { 86m, 84m }, FifoMaliyetleri(Fifo.EksikStokPolitikasi.SifirMaliyet));
+            Assert.Equal(new[] { 86m, 120m, 24m }, FifoMaliyetleri(Fifo.EksikStokPolitikasi.SonBilinenMaliyet));
+            Assert.Equal(new[] { 86m, 84m, 0m }, FifoMaliyetleri(Fifo.EksikStokPolitikasi.SifirMaliyet));
             Assert.Throws<InvalidOperationException>(() => FifoMaliyetleri(Fifo.EksikStokPolitikasi.HataFirlat));
         }
     }

@@ -91,6 +91,15 @@ namespace TalriVia.Tests
             Assert.True(kayit.Guncelleme > kayit.Olusturma);
             Assert.Equal(0, kayit.Tahsilat);
             Assert.False(v.odeme.Any(o => o.AdisyonId == adisyon.Id));
+            // Cancelled in the same save that changes its payment.
+            var ikinci = YeniAdisyon();
+            ikinci.Odemes.Add(new Odeme { Id = Guid.NewGuid(), Tip = "NAKİT", Odeme_TuruId = 1, Tutar = 5 });
+            veri.adisyons.Add(ikinci);
+            veri.SaveChanges();
+            v.odeme.Single(o => o.AdisyonId == ikinci.Id).Tutar = 6;
+            v.adisyons.Single(a => a.Id == ikinci.Id).Iptal = 1;
+            await v.SaveChangesAsync();
+            Assert.False(v.odeme.Any(o => o.AdisyonId == ikinci.Id));
         }
 
         [Fact]

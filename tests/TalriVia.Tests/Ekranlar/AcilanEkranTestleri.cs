@@ -80,7 +80,8 @@ namespace TalriVia.Tests.Ekranlar
         }
 
         /// <summary>
-        /// A customer's first movement, a cash out of 30 chosen on the slip: saved as ÇIKIŞ, and its
+        /// A customer's first movement, a cash out of 30 chosen on the slip (printed first without an
+        /// amount, which is refused): saved as ÇIKIŞ, and its
         /// preview (template in the folder of the whole Windows name) shows the balance 0 before, −30 after.
         /// </summary>
         [Fact]
@@ -100,6 +101,9 @@ namespace TalriVia.Tests.Ekranlar
                     var islem = Al<LookUpEdit>(f, "tIslemTuru");
                     islem.EditValue = 1;
                     islem.DoValidate();
+                    // Without an amount printing is refused and nothing is stored.
+                    Isle(f, "bYazdir_Click");
+                    Assert.Single(Mesajlar);
                     f.Veris.Tutar = 30;
                     Modal<Yazdir>(y =>
                     {
