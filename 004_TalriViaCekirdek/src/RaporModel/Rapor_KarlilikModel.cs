@@ -11,7 +11,7 @@ namespace TalriVia.Cekirdek.RaporModel
     public class Rapor_KarlilikModel
     {      
         // -------------------------------------------------------------------
-        // 1.1  Hareket kayıtları
+        // Hareket kayıtları
         // -------------------------------------------------------------------
         public class AlisHareket
         {
@@ -50,7 +50,7 @@ namespace TalriVia.Cekirdek.RaporModel
         }
 
         // -------------------------------------------------------------------
-        // 1.2  Sonuç nesnesi
+        // Sonuç nesnesi
         // -------------------------------------------------------------------
         public class KarHesapSonucu
         {
@@ -73,7 +73,7 @@ namespace TalriVia.Cekirdek.RaporModel
         }
 
         // -------------------------------------------------------------------
-        // 1.3/1.4/1.5  Algoritma
+        // Algoritma
         // -------------------------------------------------------------------
         public class FifoKarHesaplayici
         {
@@ -94,7 +94,7 @@ namespace TalriVia.Cekirdek.RaporModel
                 IEnumerable<AlisHareket>? acilisKatmanlari = null,      // Önceki devir
                 EksikStokPolitikasi eksikStokPolitikasi = EksikStokPolitikasi.SonBilinenMaliyet)
             {
-                // --- 3a. Kuyruk havuzunu oluştur ---
+                // --- Kuyruk havuzunu oluştur ---
                 var fifo = new Dictionary<Guid, LinkedList<Katman>>();
 
                 // Appends a layer at the tail of the product's queue, creating the queue on first
@@ -122,7 +122,7 @@ namespace TalriVia.Cekirdek.RaporModel
                                    .ThenBy(x => x.Id))
                     Enqueue(h.UrunId, h.Miktar, h.AlisFiyati, h.Tarih, h.Id);
 
-                // --- 3b. Satışları işle ---
+                // --- Satışları işle ---
                 var satSirasi = satislar
                                 .OrderBy(s => s.Tarih)
                                 .ThenBy(s => s.Id)
