@@ -30,45 +30,41 @@ namespace TalriVia.Cekirdek
             // Increments the trailing digit run of a code while keeping its width, e.g. "AB009"
             // gives "AB010", "A99" gives "A100", "007" gives "008"; a code with no trailing digit
             // gets "1" appended, so "ABC" gives "ABC1" and an empty string gives "1".
-            char[] temp = old_code.ToCharArray();
-            Array.Reverse(temp);
-            string val2 = new string(temp);
-            char[] array = val2.ToCharArray();
-            int num = 0;
-            // Counts digits from the end until the first non-digit, so num is the length of the
-            // numeric suffix.
-            foreach (char item in array)
+            char[] ters = old_code.ToCharArray();
+            Array.Reverse(ters);
+            int rakamSayisi = 0;
+            // Counts digits from the end until the first non-digit, so rakamSayisi is the length
+            // of the numeric suffix.
+            foreach (char item in ters)
             {
-                bool flag = long.TryParse(item.ToString(), out _);
-                if (!flag)
+                if (!long.TryParse(item.ToString(), out _))
                     break;
-                num++;
+                rakamSayisi++;
             }
-            string val = "";
-            string val3 = "";
-            string text = "1";
-            if (num > 0)
+            string sonuc = "";
+            string onEk = "";
+            if (rakamSayisi > 0)
             {
-                // val3 is the non-numeric prefix; when the whole code is digits it is empty and
+                // onEk is the non-numeric prefix; when the whole code is digits it is empty and
                 // the whole code is parsed instead.
-                val3 = old_code.Substring(0, old_code.Length - num);
-                long val4 = 0;
+                onEk = old_code.Substring(0, old_code.Length - rakamSayisi);
+                long yeniSayi = 0;
                 // long.Parse throws on a suffix longer than long can hold, so codes with more than
                 // 18 or 19 trailing digits fail here.
-                if (val3 == "")
-                    val4 = long.Parse(old_code) + 1;
+                if (onEk == "")
+                    yeniSayi = long.Parse(old_code) + 1;
                 else
-                    val4 = long.Parse(old_code.Replace(val3, string.Empty)) + 1;
+                    yeniSayi = long.Parse(old_code.Replace(onEk, string.Empty)) + 1;
                 // Left-pads with zeros back to the old suffix width; when the number grows past
                 // that width (99 to 100) the code simply gets longer.
-                if (val4.ToString().Length < num)
-                    val = val3 + new string('0', num - (int)val4.ToString().Length) + val4.ToString();
+                if (yeniSayi.ToString().Length < rakamSayisi)
+                    sonuc = onEk + new string('0', rakamSayisi - yeniSayi.ToString().Length) + yeniSayi.ToString();
                 else
-                    val = val3 + val4.ToString() + "";
+                    sonuc = onEk + yeniSayi.ToString();
             }
             else
-                val = old_code + text;
-            return val;
+                sonuc = old_code + "1";
+            return sonuc;
         }
 
         public static ObservableCollection<ComboBoxItem> Yetki() => new ObservableCollection<ComboBoxItem>
