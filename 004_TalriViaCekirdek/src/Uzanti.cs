@@ -62,28 +62,26 @@ public static class Uzanti
     {
         char[] charArray = eskisayi.ToCharArray();
         Array.Reverse(charArray);
-        string reversedString = new string(charArray);
 
-        char[] r = reversedString.ToCharArray();
         int rakamUzunlugu = 0;
         // Counts trailing digits only; the reversed scan stops at the first non-digit.
-        foreach (char c in r)
+        foreach (char c in charArray)
         {
             if (!long.TryParse(c.ToString(), out _))
                 break;
             rakamUzunlugu += 1;
         }
 
-        string yeniekisayi = "";
-        string yeniisayi = "";
+        string onEk = "";
+        string sonuc = "";
 
         string artir = "1";
         if (rakamUzunlugu > 0)
         {
-            yeniekisayi = eskisayi.Substring(0, eskisayi.Length - rakamUzunlugu);
+            onEk = eskisayi.Substring(0, eskisayi.Length - rakamUzunlugu);
 
             long result = 0;
-            if (yeniekisayi == "")
+            if (onEk == "")
             {
                 // The whole string is digits here; more than 18 or 19 digits overflow long and
                 // throw.
@@ -93,27 +91,27 @@ public static class Uzanti
             {
                 // Replace removes every occurrence of the prefix, not only the leading one, so a
                 // prefix that also appears inside the digits would alter the number.
-                result = (long.Parse(eskisayi.Replace(yeniekisayi, string.Empty)) + 1);
+                result = (long.Parse(eskisayi.Replace(onEk, string.Empty)) + 1);
             }
 
             // Restores the leading zeros lost by parsing; when the count carries into a new digit
             // the number simply grows wider.
             if (result.ToString().Length < rakamUzunlugu)
             {
-                yeniisayi = yeniekisayi + new string('0', rakamUzunlugu - result.ToString().Length) + result.ToString();
+                sonuc = onEk + new string('0', rakamUzunlugu - result.ToString().Length) + result.ToString();
             }
             else
             {
-                yeniisayi = yeniekisayi + result.ToString();
+                sonuc = onEk + result.ToString();
             }
 
         }
         else
         {
-            yeniisayi = eskisayi + artir;
+            sonuc = eskisayi + artir;
         }
 
-        return yeniisayi;
+        return sonuc;
     }
 
     public static object EAN8GeneratorAndValidate(this string value, bool validate = false)
