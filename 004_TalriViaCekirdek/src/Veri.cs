@@ -387,10 +387,10 @@ namespace TalriVia.Cekirdek
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            string VeriBaziAdi = Fonksiyon.ConfigReader.GetConnectionString("PostgreSQL");
-            if (!string.IsNullOrEmpty(VeriBaziAdi))
+            string baglantiCumlesi = Fonksiyon.ConfigReader.GetConnectionString("PostgreSQL");
+            if (!string.IsNullOrEmpty(baglantiCumlesi))
             {
-                optionsBuilder.UseNpgsql(VeriBaziAdi);
+                optionsBuilder.UseNpgsql(baglantiCumlesi);
             }
         }
 

@@ -320,9 +320,9 @@ namespace TalriVia.Cekirdek.Model
                 // ToplamTahsilat stays 0.
                 if (Odemes != null)
                 {
-                    foreach (Odeme hrk in Odemes)
+                    foreach (Odeme odeme in Odemes)
                     {
-                        ToplamTahsilat += hrk.Tutar;
+                        ToplamTahsilat += odeme.Tutar;
                     }
                 }
             }

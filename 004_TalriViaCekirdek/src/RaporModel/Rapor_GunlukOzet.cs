@@ -146,10 +146,10 @@ namespace TalriVia.Cekirdek.RaporModel
         }
 
         /// <summary>
-        /// Rebuilds every list and total from the given orders. adisyons, kullanicis and odemes
+        /// Rebuilds every list and total from the given orders. adisyons, kullanicis and odemeTurleri
         /// must not be null, and each order's Odemes, Harekets and Ozelliks must not be null.
         /// </summary>
-        public void RaporVerileriGetir(List<Adisyon> adisyons, List<Kullanici> kullanicis, List<Odeme_Turu> odemes, List<View_KasaHareket> kasaveri = null, List<Urunler> _urunler = null)
+        public void RaporVerileriGetir(List<Adisyon> adisyons, List<Kullanici> kullanicis, List<Odeme_Turu> odemeTurleri, List<View_KasaHareket> kasaveri = null, List<Urunler> _urunler = null)
         {
             if (kasaveri == null)
             {
@@ -165,11 +165,11 @@ namespace TalriVia.Cekirdek.RaporModel
             var odemaSon = adisyons.Where(s => s.Iptal == 0).SelectMany(s => s.Odemes).ToList();
 
             // A left join against the payment types: a group whose Odeme_TuruId matches no
-            // Odeme_Turu gets Id 0 and the name "İKRAM". If odemes holds two entries with the same
+            // Odeme_Turu gets Id 0 and the name "İKRAM". If odemeTurleri holds two entries with the same
             // Id, that group is emitted twice.
             Kasalar = (from s in odemaSon
                        group s by s.Odeme_TuruId into g
-                       from r in odemes.Where(o => o.Id.Equals(g.Key)).DefaultIfEmpty()
+                       from r in odemeTurleri.Where(o => o.Id.Equals(g.Key)).DefaultIfEmpty()
                        select new Rapor_KasaDurumu()
                        {
                            Odeme_TuruId = r != null ? r.Id : 0,
