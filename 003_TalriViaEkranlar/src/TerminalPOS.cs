@@ -339,17 +339,17 @@ namespace TalriVia.Ekranlar
 
         private void bDuzenle_ItemClick(object sender, ItemClickEventArgs e)
         {
-            TerminalBilgisayar selectedecceg = gridView1.GetFocusedRow() as TerminalBilgisayar;
-            if (selectedecceg != null)
+            TerminalBilgisayar seciliTerminal = gridView1.GetFocusedRow() as TerminalBilgisayar;
+            if (seciliTerminal != null)
             {
                 TerminalEkle wt = new TerminalEkle();
-                wt.TerminalId = selectedecceg.Id;
+                wt.TerminalId = seciliTerminal.Id;
                 if (wt.ShowDialog() == DialogResult.OK)
                 {
                     // The row itself takes the edits, so the grid and its poller use the new values.
-                    selectedecceg.Adi = wt.Veris.Adi;
-                    selectedecceg.Url = wt.Veris.Url;
-                    selectedecceg.Kategori = wt.Veris.Kategori;
+                    seciliTerminal.Adi = wt.Veris.Adi;
+                    seciliTerminal.Url = wt.Veris.Url;
+                    seciliTerminal.Kategori = wt.Veris.Kategori;
 
                     gridView1.RefreshData();
 
@@ -359,8 +359,8 @@ namespace TalriVia.Ekranlar
 
         private void bSil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            TerminalBilgisayar selectedecceg = gridView1.GetFocusedRow() as TerminalBilgisayar;
-            if (selectedecceg != null)
+            TerminalBilgisayar seciliTerminal = gridView1.GetFocusedRow() as TerminalBilgisayar;
+            if (seciliTerminal != null)
             {
                 DialogResult result = XtraMessageBox.Show("Bu terminali silmek istediğinizden eminmisiniz?", "Onay", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
@@ -369,7 +369,7 @@ namespace TalriVia.Ekranlar
                     {
                         // The row came from an AsNoTracking list; Remove attaches it to this
                         // context by key before deleting.
-                        db.terminalBilgisayars.Remove(selectedecceg);
+                        db.terminalBilgisayars.Remove(seciliTerminal);
                         db.SaveChanges();
                         gridView1.DeleteSelectedRows();
                         TemizleSilinenTerminaller();
@@ -646,7 +646,7 @@ namespace TalriVia.Ekranlar
                                 // checked against the set instead of with a query per row.
                                 var musteriIds = db.musteri.Select(x => x.Id).ToHashSet();
 
-                                // 3. Sadece DB'de mevcut olmayanları ekle
+                                // Sadece DB'de mevcut olmayanları ekle
 
                                 foreach (var item in musteri)
                                 {
@@ -679,9 +679,9 @@ namespace TalriVia.Ekranlar
                             {
 
 
-                                var paketIds = db.adisyons.Select(x => x.Id).ToHashSet();
+                                var adisyonIds = db.adisyons.Select(x => x.Id).ToHashSet();
 
-                                // 3. Sadece DB'de mevcut olmayanları ekle
+                                // Sadece DB'de mevcut olmayanları ekle
 
                                 foreach (var adisyon in adisyonlar)
                                 {
@@ -689,7 +689,7 @@ namespace TalriVia.Ekranlar
                                     adisyon.Tarih = NormalizeDate(adisyon.Tarih);
 
 
-                                    if (!paketIds.Contains(adisyon.Id))
+                                    if (!adisyonIds.Contains(adisyon.Id))
                                     {
                                         // Rows are stamped with the terminal's name so the central
                                         // data records which branch they came from.
@@ -719,7 +719,7 @@ namespace TalriVia.Ekranlar
                             {
                                 var kasaIds = db.kasaHarekets.Select(x => x.Id).ToHashSet();
 
-                                // 3. Sadece DB'de mevcut olmayanları ekle
+                                // Sadece DB'de mevcut olmayanları ekle
 
                                 foreach (var item in kasa)
                                 {
