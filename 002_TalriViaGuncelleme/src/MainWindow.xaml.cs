@@ -29,8 +29,8 @@ namespace TalriVia.Guncelleme
         {
             MainFrame.Navigate(new GuncellemeDenetleniyor());
             SetUri();
-            var versiyon = await Get_Vardiya();
-            // Get_Vardiya gives null when the version reply did not come: the checking page stays,
+            var versiyon = await Get_Versiyon();
+            // Get_Versiyon gives null when the version reply did not come: the checking page stays,
             // as it does for a failed update check.
             if (versiyon == null) return;
             using (var client = new HttpClient())
@@ -48,8 +48,8 @@ namespace TalriVia.Guncelleme
                     if (IsYerel())
                     {
                         var href_two = $"api/guncellemekontrol?gecerliVersiyon={versiyon.ApiVersiyon}&Tur=2";
-                        response_one = await client.PostAsync(href_two, null);
-                        var veri_api = JsonConvert.DeserializeObject<Api_Guncelleme>(await response_one.Content.ReadAsStringAsync());
+                        var response_two = await client.PostAsync(href_two, null);
+                        var veri_api = JsonConvert.DeserializeObject<Api_Guncelleme>(await response_two.Content.ReadAsStringAsync());
                         if ((veri_api.Url ?? "") != "")
                         {
                             urls.Add(veri_api.Url);
@@ -99,7 +99,7 @@ namespace TalriVia.Guncelleme
 
         }
 
-        public async Task<Api_Versiyon> Get_Vardiya()
+        public async Task<Api_Versiyon> Get_Versiyon()
         {
             using (var client = new HttpClient())
             {
