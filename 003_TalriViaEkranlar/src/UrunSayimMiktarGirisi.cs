@@ -105,7 +105,7 @@ public partial class UrunSayimMiktarGirisi : XtraForm
         }
 
         // ---------- Yeni hareket / başlık oluştur ----------
-        var abz = new Model_FaturaHareket
+        var yeniHareket = new Model_FaturaHareket
         {
             Id = Guid.NewGuid(),
             UrunAdi = urun.UrunAdi,
@@ -118,7 +118,7 @@ public partial class UrunSayimMiktarGirisi : XtraForm
             Kdv = urun.Kdv
         };
 
-        var abr = new Model_FaturaBaslik
+        var yeniBaslik = new Model_FaturaBaslik
         {
             Id = Guid.NewGuid(),
             Tarih = DateTime.Now,
@@ -126,16 +126,16 @@ public partial class UrunSayimMiktarGirisi : XtraForm
             MusteriId = null,
             Aciklama = fark > 0 ? "Sayım fazlası (serbest giriş)" : "Sayım eksiği (serbest çıkış)",
             Olusturma = DateTime.Now,
-            Harekets = new System.ComponentModel.BindingList<Model_FaturaHareket> { abz },
+            Harekets = new System.ComponentModel.BindingList<Model_FaturaHareket> { yeniHareket },
             FaturaNo = ""
         };
 
-        baglan.faturaBasliks.Add(abr);
+        baglan.faturaBasliks.Add(yeniBaslik);
         await baglan.SaveChangesAsync();
 
         // Keeping the new id makes the next confirmation update this document instead of adding a
         // second one. It also makes closing the form return OK.
-        FaturaId = abr.Id;
+        FaturaId = yeniBaslik.Id;
         XtraMessageBox.Show("Yeni serbest sayım kaydı oluşturuldu.", "Bilgi");
     }
 
