@@ -305,13 +305,13 @@ namespace TalriVia.Ekranlar
                     {
                         foreach (var item in urunlers)
                         {
-                            foreach (var veri in item.Ozellik)
+                            foreach (var ozellik in item.Ozellik)
                             {
                                 this.veri.Ozellik.Add(new Urun_Ozellik()
                                 {
-                                    Adi=veri.Adi,
-                                    DovizId=veri.DovizId,
-                                    EkFiyat=veri.EkFiyat
+                                    Adi=ozellik.Adi,
+                                    DovizId=ozellik.DovizId,
+                                    EkFiyat=ozellik.EkFiyat
                                 });
                             }
                         }
@@ -451,22 +451,22 @@ namespace TalriVia.Ekranlar
         {
             if (e.KeyChar == (char)Keys.Enter)
             {
-                bool EkListe = false;
+                bool gecerliBarkod = false;
                 // Whatever was typed into the name box is tested as an EAN-13, EAN-8 or UPC-A
                 // code. The lookup runs only if one of these validations passes.
                 if ((bool)tUrunAdi.Text.EAN13GeneratorAndValidate(true))
                 {
-                    EkListe = true;
+                    gecerliBarkod = true;
                 }
                 if ((bool)tUrunAdi.Text.EAN8GeneratorAndValidate(true))
                 {
-                    EkListe = true;
+                    gecerliBarkod = true;
                 }
                 if ((bool)tUrunAdi.Text.UPCAGeneratorAndValidate(true))
                 {
-                    EkListe = true;
+                    gecerliBarkod = true;
                 }
-                if (EkListe)
+                if (gecerliBarkod)
                 {
                     try
                     {
@@ -491,9 +491,9 @@ namespace TalriVia.Ekranlar
                                     // The token is read from data.token in the login response. If
                                     // that path is missing, an exception is thrown and the catch
                                     // below falls through to the offline path.
-                                    string urid = yazi.data.token;
+                                    string token = yazi.data.token;
 
-                                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", urid);
+                                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
 
                                     var SonuclarResult = await client.GetAsync("/api/hazirbarkod/getir/barkod/" + tUrunAdi.Text);
                                     if (SonuclarResult.IsSuccessStatusCode)
@@ -615,18 +615,18 @@ namespace TalriVia.Ekranlar
         private void bOzellikSil_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             var rowObject = gViewOzellik.GetFocusedRow();
-            if (rowObject is Urun_Ozellik birim)
+            if (rowObject is Urun_Ozellik ozellik)
             {
                 using (Veri baglan = new Veri())
                 {
                     // As with units, an option that is already stored is deleted immediately.
                     // Cancelling the form afterwards does not restore it.
-                    if (baglan.urun_Ozelliks.Any(s => s.Id == birim.Id))
+                    if (baglan.urun_Ozelliks.Any(s => s.Id == ozellik.Id))
                     {
-                        baglan.urun_Ozelliks.Remove(birim);
+                        baglan.urun_Ozelliks.Remove(ozellik);
                         baglan.SaveChanges();
                     }
-                    veri.Ozellik.Remove(birim);
+                    veri.Ozellik.Remove(ozellik);
                     gViewOzellik.RefreshData();
                 }
             }
@@ -635,18 +635,18 @@ namespace TalriVia.Ekranlar
         private void bMenuSil_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             var rowObject = gViewMenu.GetFocusedRow();
-            if (rowObject is Urun_MenuGrubu birim)
+            if (rowObject is Urun_MenuGrubu menuGrubu)
             {
                 using (Veri baglan = new Veri())
                 {
                     // A menu group that is already stored is deleted immediately. A group that is
                     // not yet stored is only removed from the in-memory list.
-                    if (baglan.menuGrubus.Any(s => s.Id == birim.Id))
+                    if (baglan.menuGrubus.Any(s => s.Id == menuGrubu.Id))
                     {
-                        baglan.menuGrubus.Remove(birim);
+                        baglan.menuGrubus.Remove(menuGrubu);
                         baglan.SaveChanges();
                     }
-                    veri.MenuGrups.Remove(birim);
+                    veri.MenuGrups.Remove(menuGrubu);
                 }
                 gViewMenu.RefreshData();
             }
