@@ -201,9 +201,7 @@ namespace TalriVia.Ekranlar
 
         private void gridView1_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            var drp = gridView1.GetFocusedRow();
-
-            if (drp is View_Urunler drs)
+            if (gridView1.GetFocusedRow() is View_Urunler drs)
             {
                 using (Veri baglan = new())
                 {
@@ -226,8 +224,7 @@ namespace TalriVia.Ekranlar
                         }
                         if (e.Column == colKdv)
                         {
-                            var val = e.Value;
-                            if (val is int vl)
+                            if (e.Value is int vl)
                             {
                                 // Only the VAT rates 0, 1, 10 and 20 are written to the database.
                                 // Any other value is not saved.
@@ -384,7 +381,7 @@ namespace TalriVia.Ekranlar
                             foreach (var item in urunler)
                             {
                                 Guid[] BirimIds = item.Birimler.Select(s => s.Id).ToArray();
-                                bool secili = true;
+                                bool silinebilir = true;
                                 foreach (Guid BirimId in BirimIds)
                                 {
 
@@ -393,12 +390,12 @@ namespace TalriVia.Ekranlar
                                     // removed. One matching unit is enough to stop the loop.
                                     if (Uzanti.BirimIdKontrol(BirimId))
                                     {
-                                        secili = false;
+                                        silinebilir = false;
                                         break;
                                     }
                                 }
 
-                                if (!secili)
+                                if (!silinebilir)
                                 {
                                     item.Durum = 0;
                                     baglan.urunlers.Update(item);
@@ -521,19 +518,19 @@ namespace TalriVia.Ekranlar
                     var JSONdata = File.ReadAllText(openFileDialog.FileName);
 
                     // Deserialize the JSON data into a list of products
-                    var userData = JsonConvert.DeserializeObject<List<TalriVia.Cekirdek.Model.Urunler>>(JSONdata);
+                    var urunler = JsonConvert.DeserializeObject<List<TalriVia.Cekirdek.Model.Urunler>>(JSONdata);
 
-                    if (userData != null)
+                    if (urunler != null)
                     {
                         using (Veri baglan = new Veri())
                         {
                             // The imported products are only staged here and are written by the
                             // SaveChanges call below, together with any new codes.
-                            baglan.urunlers.AddRange(userData);
+                            baglan.urunlers.AddRange(urunler);
 
                             // Grouping by value adds each shortcut code at most once, even when
                             // many imported products share it. Empty or null values are skipped.
-                            foreach (var item in userData.GroupBy(s => s.KisayolKodu))
+                            foreach (var item in urunler.GroupBy(s => s.KisayolKodu))
                             {
                                 if (!string.IsNullOrEmpty(item.Key))
                                 {
@@ -553,7 +550,7 @@ namespace TalriVia.Ekranlar
 
                             }
 
-                            foreach (var item in userData.GroupBy(s => s.YaziciKodu))
+                            foreach (var item in urunler.GroupBy(s => s.YaziciKodu))
                             {
                                 if (!string.IsNullOrEmpty(item.Key))
                                 {
