@@ -55,9 +55,9 @@ namespace TalriVia.Ekranlar
         {
             // With no focused row (empty result), the dialog stays open and returnFiyat keeps its
             // previous value.
-            if (gridView1.GetFocusedRow() is View_FiyatAnalizi fff)
+            if (gridView1.GetFocusedRow() is View_FiyatAnalizi secilen)
             {
-                returnFiyat = fff.Fiyat;
+                returnFiyat = secilen.Fiyat;
                 this.DialogResult = DialogResult.OK;
             }
         }

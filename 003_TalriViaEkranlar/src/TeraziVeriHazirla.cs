@@ -19,9 +19,9 @@ namespace TalriVia.Ekranlar
 
             // Settings are stored as index strings. A missing or non-numeric export mode falls
             // back to 0. A missing model leaves the designer default.
-            if (int.TryParse(dosyaAktarimSekli, out int Orta))
+            if (int.TryParse(dosyaAktarimSekli, out int aktarimSekli))
             {
-                tAktarimSekli.SelectedIndex = Orta;
+                tAktarimSekli.SelectedIndex = aktarimSekli;
             }
             else
             {

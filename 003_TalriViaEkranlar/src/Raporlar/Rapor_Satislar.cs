@@ -111,7 +111,7 @@ namespace TalriVia.Ekranlar.Raporlar
                         // Gerekli ürün id leri listelenir
                         List<Guid> urunIdListesi = temp.SelectMany(s => s.Harekets.Select(s => s.UrunId)).ToList();
 
-                        NpgsqlParameter[] parametresonar = new NpgsqlParameter[]
+                        NpgsqlParameter[] parametreler = new NpgsqlParameter[]
                         {
                         new NpgsqlParameter("@Tarih1", baslangic),
                         new NpgsqlParameter("@Tarih2", bitis)
@@ -121,7 +121,7 @@ namespace TalriVia.Ekranlar.Raporlar
                         // @Tarih2 parameters, bound to the same start and end as the ticket
                         // filter.
                         var kasaveri = await baglan.Set<View_KasaHareket>()
-                            .FromSqlRaw(Fonksiyon.KasaHareketSqlRaw, parametresonar)
+                            .FromSqlRaw(Fonksiyon.KasaHareketSqlRaw, parametreler)
                             .AsNoTracking()
                             .ToListAsync();
 
