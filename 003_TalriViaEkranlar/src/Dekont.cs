@@ -144,8 +144,7 @@ namespace TalriVia.Ekranlar
             // Clearing the lookup yields no Guid, so an existing MusteriId stays unchanged.
             if(seciliDeger is Guid)
             {
-                Guid deger = (Guid)seciliDeger;
-                Veris.MusteriId = deger;
+                Veris.MusteriId = (Guid)seciliDeger;
             }
         }
     }

@@ -52,8 +52,7 @@ namespace TalriVia.Ekranlar
             tBarkod.DataBindings.Add("Text", bindingSource1, "BarkodBaslangic");
             // The true flag turns on formatting, and OnPropertyChanged pushes each lookup choice
             // into VarsayilanKdv at once instead of waiting for the editor to lose focus.
-            var e1 = new System.Windows.Forms.Binding("EditValue", bindingSource1, "VarsayilanKdv", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
-            tKdv.DataBindings.Add(e1);
+            tKdv.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource1, "VarsayilanKdv", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 
 
             tSkinName.Properties.Items.Add("Freshness");

@@ -38,7 +38,7 @@ namespace TalriVia.Ekranlar
                 Kodlar kod = new Kodlar();
                 // Combo order sets the list: index 0 opens "KAT1", 1 opens "OK1", and any other
                 // index, including -1, opens "OK2".
-                kod.Kodu = (comboBoxEdit1.SelectedIndex == 0) ? "KAT1" : (comboBoxEdit1.SelectedIndex == 1)? "OK1": "OK2";
+                kod.Kodu = (comboBoxEdit1.SelectedIndex == (int)Sabit.KodId.KATEGORI) ? "KAT1" : (comboBoxEdit1.SelectedIndex == (int)Sabit.KodId.KISAYOL)? "OK1": "OK2";
 
                 if (kod.ShowDialog() == DialogResult.OK)
                 {

@@ -49,9 +49,8 @@ namespace TalriVia.Ekranlar
 
 		private void Yazici_Load(object sender, EventArgs e)
 		{
-			string basho = Application.StartupPath;
 			string arananKlasor = "Dizayn";
-			string dizaynYolu = Fonksiyon.FindFolderInParentDirectories(basho, arananKlasor);
+			string dizaynYolu = Fonksiyon.FindFolderInParentDirectories(Application.StartupPath, arananKlasor);
 
 			// This fixed folder is used when no "Dizayn" folder is found by searching upward from
 			// the startup path.
