@@ -579,7 +579,7 @@ namespace TalriVia.Terminal
                 {
                     // Names are cut to 20 characters and quantities keep 3 decimals, so 1.2345 kg
                     // is sent with 3 decimals.
-                    JSONItem huginJson = new JSONItem()
+                    JSONItem kalem = new JSONItem()
                     {
                         Id = 0,
                         Quantity = h.Hareket.Miktar.OkcOndalik(3),
@@ -591,23 +591,23 @@ namespace TalriVia.Terminal
                     // always sent with status 1.
                     if (h.Hareket.Miktar.HasFraction())  //hareketin tam sayı olup olmadığı kontrol edilir
                     {
-                        huginJson.Status = (int)h.Hareket.Tart; //tam sayı değil ise hareket tartılabilir olup olmadığı kontrol edilir
+                        kalem.Status = (int)h.Hareket.Tart; //tam sayı değil ise hareket tartılabilir olup olmadığı kontrol edilir
                     }
                     else
                     {
-                        huginJson.Status = 1; //tartılabilir değilse 1 set edilir
+                        kalem.Status = 1; //tartılabilir değilse 1 set edilir
                     }
                     if (h.Hareket.Indirim > 0)
                     {
-                        huginJson.Adj = new Adjustment()
+                        kalem.Adj = new Adjustment()
                         {
                             Type = AdjustmentType.DiscountAmount,
                             Amount = h.Indirimler
                         };
                     }
-                    huginJson.Barcode = h.Hareket.Barkod;
+                    kalem.Barcode = h.Hareket.Barkod;
                     
-                    return huginJson;
+                    return kalem;
                 })
             };
 

@@ -28,7 +28,7 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
     private DateTime saat;
     private string efRenk;
     private string okcRenk;
-    private string getirRenk;
+    private string paketServisRenk;
     private string ysepetRenk;
     private string trendyolRenk;
     private string teraziRenk;
@@ -72,8 +72,8 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
 
     public string PaketServisRenk
     {
-        get => getirRenk;
-        set => SetProperty(ref getirRenk, value);
+        get => paketServisRenk;
+        set => SetProperty(ref paketServisRenk, value);
     }
 
     public string YSepetRenk
@@ -350,21 +350,21 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
 
     private void CompositionTarget_Rendering(object sender, EventArgs e)
     {
-        var satisAdisyon = Application.Current.Windows.OfType<Ekranlar.Satis>().FirstOrDefault();
+        var satisEkrani = Application.Current.Windows.OfType<Ekranlar.Satis>().FirstOrDefault();
 
-        if (satisAdisyon != null && satisAdisyon.Adisyons != null)
+        if (satisEkrani != null && satisEkrani.Adisyons != null)
         {
             // Runs on every rendered frame; rebinding happens only when the open sale or its
             // Adisyon object changes, so handlers are attached once per bill.
-            if (!satisBaglandi || bagliAdisyon != satisAdisyon.Adisyons)
+            if (!satisBaglandi || bagliAdisyon != satisEkrani.Adisyons)
             {
                 satisBaglandi = true;
-                bagliAdisyon = satisAdisyon.Adisyons;
+                bagliAdisyon = satisEkrani.Adisyons;
 
                 // Detach before attach so the same handler is never subscribed twice to a window
                 // or bill that is seen again.
-                satisAdisyon.Closed -= Satis_Closed;
-                satisAdisyon.Closed += Satis_Closed;
+                satisEkrani.Closed -= Satis_Closed;
+                satisEkrani.Closed += Satis_Closed;
 
                 bagliAdisyon.PropertyChanged -= Adisyon_PropertyChanged;
                 bagliAdisyon.PropertyChanged += Adisyon_PropertyChanged;
@@ -718,15 +718,15 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
 
     public void SetVardiya()
     {
-        var arayanTimer1 = new System.Windows.Threading.DispatcherTimer()
+        var vardiyaTimer = new System.Windows.Threading.DispatcherTimer()
         {
             Interval = TimeSpan.FromSeconds(3)
         };
-        arayanTimer1.Tick += async (sender, arg) =>
+        vardiyaTimer.Tick += async (sender, arg) =>
         {
             await KontrolEt();
         };
-        arayanTimer1.Start();
+        vardiyaTimer.Start();
         // Runs one check right away so the shift state is known before the first 3-second tick.
         KontrolEt();
     }

@@ -81,18 +81,18 @@ namespace TalriVia.Terminal.Ekranlar
                     await Task.Run(() => Ana.Okc.OKCDurum());
                     if (Ana.Okc.DurumKodu == 1 || Ana.Okc.DurumKodu == 2)
                     {
-                        string ciro = await Task.Run(() => Ana.Okc.ZRaporu_Al());
+                        string yanit = await Task.Run(() => Ana.Okc.ZRaporu_Al());
 
                         // Success is detected only by the reply text containing "Başarılı"; any
                         // other text, including an empty reply, is shown to the user as the
                         // failure code.
-                        if (!string.IsNullOrWhiteSpace(ciro) && ciro.Contains("Başarılı"))
+                        if (!string.IsNullOrWhiteSpace(yanit) && yanit.Contains("Başarılı"))
                         {
                             OzelMesajKutusu.Show("Bilgi", "Z Raporu başarıyla alındı.", MessageBoxButton.OK);
                         }
                         else
                         {
-                            OzelMesajKutusu.Show("Hata", $"Z Raporu alınamadı!\nKod: {ciro}", MessageBoxButton.OK);
+                            OzelMesajKutusu.Show("Hata", $"Z Raporu alınamadı!\nKod: {yanit}", MessageBoxButton.OK);
                         }
                     }
                     else
@@ -132,15 +132,15 @@ namespace TalriVia.Terminal.Ekranlar
                     await Task.Run(() => Ana.Okc.OKCDurum());
                     if (Ana.Okc.DurumKodu == 1 || Ana.Okc.DurumKodu == 2)
                     {
-                        string ciro = await Task.Run(() => Ana.Okc.XRaporu_Al());
+                        string yanit = await Task.Run(() => Ana.Okc.XRaporu_Al());
 
-                        if (!string.IsNullOrWhiteSpace(ciro) && ciro.Contains("Başarılı"))
+                        if (!string.IsNullOrWhiteSpace(yanit) && yanit.Contains("Başarılı"))
                         {
                             OzelMesajKutusu.Show("Bilgi", "X Raporu başarıyla alındı.", MessageBoxButton.OK);
                         }
                         else
                         {
-                            OzelMesajKutusu.Show("Hata", $"X Raporu alınamadı!\nKod: {ciro}", MessageBoxButton.OK);
+                            OzelMesajKutusu.Show("Hata", $"X Raporu alınamadı!\nKod: {yanit}", MessageBoxButton.OK);
                         }
                     }
                     else

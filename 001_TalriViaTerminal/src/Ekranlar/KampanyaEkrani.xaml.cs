@@ -59,10 +59,10 @@ namespace TalriVia.Terminal.Ekranlar
             // The collection is cleared before the request so a failed or null reply leaves an
             // empty list rather than stale campaigns.
             Veris.Clear();
-            var urunzamanlidegisim = await Api.Get_Kampanya();
-            if (urunzamanlidegisim != null)
+            var kampanyalar = await Api.Get_Kampanya();
+            if (kampanyalar != null)
             {
-                foreach (var u in urunzamanlidegisim)
+                foreach (var u in kampanyalar)
                 {
                     Veris.Add(u);
                 }

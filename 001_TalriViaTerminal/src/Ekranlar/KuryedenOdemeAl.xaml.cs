@@ -209,25 +209,25 @@ namespace TalriVia.Terminal.Ekranlar
         /// Replaces all existing payments on the order with a single payment of the full order
         /// total after line discounts (AraToplam).
         /// </summary>
-        private async Task OdemeGirisi(Adisyon temp, int odemetipiId)
+        private async Task OdemeGirisi(Adisyon adisyon, int odemetipiId)
         {
             var oturu = (await Api.OdemeTuruGetir()).FirstOrDefault(s => s.Id.Equals(odemetipiId));
-            if (temp.Odemes != null)
+            if (adisyon.Odemes != null)
             {
-                temp.Odemes.Clear();
+                adisyon.Odemes.Clear();
             }
             else
             {
-                temp.Odemes = new ObservableCollection<Odeme>();
+                adisyon.Odemes = new ObservableCollection<Odeme>();
             }
 
             // If no payment type with this id is returned, oturu is null and reading Adi throws.
-            temp.Odemes.Add(new Odeme
+            adisyon.Odemes.Add(new Odeme
             {
                 Odeme_TuruId = odemetipiId,
                 Tip = oturu.Adi,
-                Tutar = temp.AraToplam,
-                AlinanTutar = temp.AraToplam
+                Tutar = adisyon.AraToplam,
+                AlinanTutar = adisyon.AraToplam
             });
             await Task.CompletedTask;
         }

@@ -132,7 +132,7 @@ namespace TalriVia.Terminal.Ekranlar
                 if ((Gruplar?.Count ?? 0) > 0)
                     MasaVerileriGuncelle(Gruplar.First().Id, true);
 
-                SetSaat();
+                MasaYenilemeBaslat();
                 // The DataContext is set last, so the Veri binding attaches after the first load
                 // has started.
                 DataContext = this;
@@ -185,7 +185,7 @@ namespace TalriVia.Terminal.Ekranlar
             }
         }
 
-        private void SetSaat()
+        private void MasaYenilemeBaslat()
         {
             // Timer
             var timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(2) };

@@ -211,12 +211,12 @@ namespace TalriVia.Terminal.Ekranlar
                 var grub = Urun.MenuGrups.FirstOrDefault(s => s.Id == grubUrun.Urun_MenuGrubuId);
                 // Counts how many of this group's options are already on the line, matched by
                 // unit. With a group limit of 2 and two options chosen, a third is refused.
-                int temp = 0;
+                int secilenAdet = 0;
                 foreach (var urunGrup in grub.SecilebilirUrunler)
                 {
-                    temp += Harekets.Ozelliks.Count(s => s.BirimId == urunGrup.BirimId);
+                    secilenAdet += Harekets.Ozelliks.Count(s => s.BirimId == urunGrup.BirimId);
                 }
-                if (temp < grub.Miktar)
+                if (secilenAdet < grub.Miktar)
                 {
                     Doviz dovizTemp = Dovizs.FirstOrDefault(s => s.Id == grubUrun.DovizId);
                     // An option's extra price is converted with its own currency rate.
@@ -256,8 +256,8 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 // Extra names must be unique on the line. The text box is cleared whether or not
                 // the extra was added.
-                var selectedUrun = Harekets.Ozelliks.FirstOrDefault(s => s.Ozellik == tUrunAciklama.Text);
-                if (selectedUrun != null)
+                var ayniOzellik = Harekets.Ozelliks.FirstOrDefault(s => s.Ozellik == tUrunAciklama.Text);
+                if (ayniOzellik != null)
                 {
                     OzelMesajKutusu.Show("Bilgi", "Zaten aynı isimde bir özellik bulunuyor!", MessageBoxButton.OK);
                 }

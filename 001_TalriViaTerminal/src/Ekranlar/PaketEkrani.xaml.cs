@@ -68,7 +68,7 @@ namespace TalriVia.Terminal.Ekranlar
         }
 
         ApiIslemleri Api = new();
-        List<Guid> selectedRowHandles = new List<Guid>();
+        List<Guid> seciliPaketIdleri = new List<Guid>();
 
         private void ThemedWindow_KeyDown(object sender, KeyEventArgs e)
         {
@@ -90,11 +90,11 @@ namespace TalriVia.Terminal.Ekranlar
         public async void VeriGuncelle(bool SecimiKaldir = false)
         {
             //Eğer Satis ekranı açıksa yenileme işlemi yapılmasın
-            var _veri = Application.Current.Windows.OfType<TalriVia.Terminal.Ekranlar.Satis>().FirstOrDefault();            
+            var acikSatis = Application.Current.Windows.OfType<TalriVia.Terminal.Ekranlar.Satis>().FirstOrDefault();            
             // The list is only reloaded while no Satis window is open; a call made while one is
             // open does nothing, which is why each caller reloads again after its Satis dialog
             // closes.
-            if (_veri == null)
+            if (acikSatis == null)
             {
                 // Ticks live on the old View_Paketler objects, which are replaced by the fetch
                 // below, so the ticked Ids are saved first and put back on the new objects
@@ -135,11 +135,11 @@ namespace TalriVia.Terminal.Ekranlar
         /// </summary>
         private void SaveSelectedRows()
         {
-            selectedRowHandles.Clear();
+            seciliPaketIdleri.Clear();
             if (Veri != null)
                 foreach (var item in Veri.Where(s => s.Sec))
                 {
-                    selectedRowHandles.Add(item.Id);
+                    seciliPaketIdleri.Add(item.Id);
                 }
         }
 
@@ -150,9 +150,9 @@ namespace TalriVia.Terminal.Ekranlar
         private void RestoreSelectedRows()
         {
             if (Veri != null)
-                foreach (var handle in Veri.Where(s => selectedRowHandles.Contains(s.Id)).ToList())
+                foreach (var paket in Veri.Where(s => seciliPaketIdleri.Contains(s.Id)).ToList())
                 {
-                    handle.Sec = true;
+                    paket.Sec = true;
                 }
         }
 

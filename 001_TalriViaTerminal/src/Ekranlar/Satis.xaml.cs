@@ -289,20 +289,20 @@ namespace TalriVia.Terminal.Ekranlar
             // present, the new line gets 4. If two saves overlap, both can read the same count.
             hareket.SiraNo = Adisyons.Harekets.Count + 1;
 
-            Hareket hareket_temp = await ApiClient.PostAsync<Hareket>("Islem_Servis/AdisyonHareketKaydet", hareket);
-            if (hareket_temp != null)
+            Hareket kaydedilenHareket = await ApiClient.PostAsync<Hareket>("Islem_Servis/AdisyonHareketKaydet", hareket);
+            if (kaydedilenHareket != null)
             {
                 await Dispatcher.InvokeAsync(() =>
                 {
                     // The server's copy of the line is added, not the local object, so the line
                     // carries the Id the server assigned. Later Put calls rely on that Id being
                     // non-empty.
-                    Adisyons.Harekets.Add(hareket_temp);
+                    Adisyons.Harekets.Add(kaydedilenHareket);
                 });
                 // The short pause gives the list time to create the new item's container, so
                 // ScrollIntoView has something to scroll to.
                 await Task.Delay(50); // kısa bekleme
-                tTablo.ScrollIntoView(hareket_temp);
+                tTablo.ScrollIntoView(kaydedilenHareket);
             }
             else
             {
@@ -1423,8 +1423,8 @@ namespace TalriVia.Terminal.Ekranlar
         }
         public async Task MusteriAcAsync(Guid musteriId, string Tip, DateTime Tarih, Guid paketId = new Guid())
         {
-            Musteri temp = await Api.MusteriGetir(musteriId);
-            if (temp != null)
+            Musteri musteri = await Api.MusteriGetir(musteriId);
+            if (musteri != null)
             {
                 // A document without an Id is saved first, so the delivery can be given a real
                 // AdisyonId.
@@ -1439,20 +1439,20 @@ namespace TalriVia.Terminal.Ekranlar
                 Pakets = await Api.PaketKaydet(new Paket_Hareket
                 {
                     Id = paketId,
-                    Adres = temp.Adres[0],
-                    AdresId = temp.Adres[0].Id,
+                    Adres = musteri.Adres[0],
+                    AdresId = musteri.Adres[0].Id,
                     Saat = TimeOnly.FromTimeSpan(Tarih.TimeOfDay),
                     SipTarih = Tarih,
                     AdisyonId = Adisyons.Id,
                     Bildiri = 1,
                     GarsonId = Ana.User.Id,
                     Iptal = 0,
-                    Telefon = temp.Telefons[0].Telefon,
-                    MusteriId = temp.Id,
+                    Telefon = musteri.Telefons[0].Telefon,
+                    MusteriId = musteri.Id,
                     Tip = Tip
                 });
-                Adisyons.Musteri = temp.Adi;
-                Adisyons.MusteriId = temp.Id;
+                Adisyons.Musteri = musteri.Adi;
+                Adisyons.MusteriId = musteri.Id;
                 Adisyons.PaketId = Pakets.Id;
                 // The open delivery screen, if there is one, is told to refresh its caller list.
                 await Api.AdisyonKaydet(Adisyons);

@@ -15,7 +15,7 @@ namespace TalriVia.Terminal.Ekranlar
     public partial class MusteriEkrani : DevExpress.Xpf.Core.ThemedWindow
     {
         System.Windows.Threading.DispatcherTimer _timer;
-        private EkranSatis _ekranSatisViewModel = new EkranSatis();
+        private EkranSatis _ekranSatis = new EkranSatis();
         public MusteriEkrani()
         {
             InitializeComponent();
@@ -38,7 +38,7 @@ namespace TalriVia.Terminal.Ekranlar
         {
             this.Dispatcher.Invoke(() =>
             {
-                _ekranSatisViewModel.Agirlik = agirlik;
+                _ekranSatis.Agirlik = agirlik;
             });
         }
         /// <summary>
@@ -95,16 +95,16 @@ namespace TalriVia.Terminal.Ekranlar
                     {
                         if (tGrid.Children.Count == 0 || !(tGrid.Children[0] is EkranSatis))
                         {
-                            // A new sale view is stored in _ekranSatisViewModel so later weight
+                            // A new sale view is stored in _ekranSatis so later weight
                             // events reach the view on screen.
-                            _ekranSatisViewModel = new EkranSatis()
+                            _ekranSatis = new EkranSatis()
                             {
                                 Veri = satisWindow.Ana.Ayar,
                                 Adisyons = satisWindow.Adisyons,
                                 Agirlik = satisWindow.Ana.teraziServisi.TeraziAgirlik
                             };
                             tGrid.Children.Clear();
-                            tGrid.Children.Add(_ekranSatisViewModel);
+                            tGrid.Children.Add(_ekranSatis);
                         }
                         else if (tGrid.Children[0] is EkranSatis ekranSatis)
                         {

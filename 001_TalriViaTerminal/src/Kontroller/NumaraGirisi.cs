@@ -128,59 +128,58 @@ namespace TalriVia.Terminal.Kontroller
             if ((e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9) || (e.Key >= Key.D0 && e.Key <= Key.D9))
             {
 
-                char xkar;
+                char rakam;
                 switch (e.Key)
                 {
                     case Key.D0:
                     case Key.NumPad0:
-                        xkar = '0';
+                        rakam = '0';
                         break;
                     case Key.D1:
                     case Key.NumPad1:
-                        xkar = '1';
+                        rakam = '1';
                         break;
                     case Key.D2:
                     case Key.NumPad2:
-                        xkar = '2';
+                        rakam = '2';
                         break;
                     case Key.D3:
                     case Key.NumPad3:
-                        xkar = '3';
+                        rakam = '3';
                         break;
                     case Key.D4:
                     case Key.NumPad4:
-                        xkar = '4';
+                        rakam = '4';
                         break;
                     case Key.D5:
                     case Key.NumPad5:
-                        xkar = '5';
+                        rakam = '5';
                         break;
                     case Key.D6:
                     case Key.NumPad6:
-                        xkar = '6';
+                        rakam = '6';
                         break;
                     case Key.D7:
                     case Key.NumPad7:
-                        xkar = '7';
+                        rakam = '7';
                         break;
                     case Key.D8:
                     case Key.NumPad8:
-                        xkar = '8';
+                        rakam = '8';
                         break;
                     default:
-                        xkar = '9';
+                        rakam = '9';
                         break;
                 }
-                char har = xkar;
                 // A lone "0" is replaced rather than extended, so typing 5 gives "5", not "05".
                 // "0," followed by 5 still gives "0,5".
                 if (tAnahtar.Text == "0")
                 {
-                    tAnahtar.Text = har.ToString();
+                    tAnahtar.Text = rakam.ToString();
                 }
                 else
                 {
-                    tAnahtar.Text += har;
+                    tAnahtar.Text += rakam;
                 }
                 return;
             }

@@ -23,10 +23,10 @@ namespace TalriVia.Terminal.Kontroller
         {
             InitializeComponent();
             // Takes its scale from the open AnaEkran's settings, so it matches the main screen.
-            var yanEkran = Application.Current.Windows.OfType<AnaEkran>().FirstOrDefault();
-            if (yanEkran != null)
+            var anaEkran = Application.Current.Windows.OfType<AnaEkran>().FirstOrDefault();
+            if (anaEkran != null)
             {
-                Scale = yanEkran.Ayar.Olcek;
+                Scale = anaEkran.Ayar.Olcek;
             }
             txtTitle.Text = title;
             txtMessage.Text = message;

@@ -132,18 +132,18 @@ namespace TalriVia.Terminal.Kontroller
 
         private void YeniSablon_Click(object sender, RoutedEventArgs e)
         {
-            SaveFileDialog openDlg = new SaveFileDialog
+            SaveFileDialog kaydetDlg = new SaveFileDialog
             {
                 InitialDirectory = SablonDosyasiYolu,
                 Filter = "Rapor Dosyası|*.frx"
             };
-            if (openDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (kaydetDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                File.Create(openDlg.FileName).Close();
+                File.Create(kaydetDlg.FileName).Close();
                 // Seeds the new file with the empty template text so that Load and the designer
                 // get a valid report.
-                File.WriteAllText(openDlg.FileName, Fonksiyon.BosRaporDosyasiFastReport);
-                Rapor.Load(openDlg.FileName);
+                File.WriteAllText(kaydetDlg.FileName, Fonksiyon.BosRaporDosyasiFastReport);
+                Rapor.Load(kaydetDlg.FileName);
                 Rapor.Design();
                 // Relisting picks up the newly saved template.
                 Dizin_Icerigini_Listele();
