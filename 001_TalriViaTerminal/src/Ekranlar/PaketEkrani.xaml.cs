@@ -352,7 +352,7 @@ namespace TalriVia.Terminal.Ekranlar
                     {
                         if (await Api.PaketTeslim(_veri.Id, _win.KuryeId))
                         {
-                            var _siparis = await Api.AdisyonGetir((Guid)_veri.AdisyonId);
+                            var _siparis = await Api.AdisyonGetir(_veri.AdisyonId);
                             var _paket = await Api.PaketGetir(_veri.Id);
                             var _musteri = await Api.MusteriGetir(_paket.MusteriId);
                             if (_win.SeciliKurye.GonderimSekli == 1)
@@ -408,7 +408,7 @@ namespace TalriVia.Terminal.Ekranlar
                                 // The bill's payments are replaced by the ones entered in the
                                 // dialog, and the bill is marked as paid and locked before it is
                                 // saved.
-                                _adisyon.Odemes = (ObservableCollection<Odeme>)_window.Veri;
+                                _adisyon.Odemes = _window.Veri;
                                 _adisyon.Tahsilat = 1;
                                 _adisyon.Kilit = 1;
                                 await Api.AdisyonKaydet(_adisyon);
@@ -427,7 +427,7 @@ namespace TalriVia.Terminal.Ekranlar
                 var _veri = Veri.FirstOrDefault(s => s.Id.Equals(_btn.Tag));
                 if(_veri != null)
                 {
-                    var _paket = await Api.PaketGetir((Guid)_veri.Id);
+                    var _paket = await Api.PaketGetir(_veri.Id);
                     if(_paket != null)
                     {
                         // Iptal 0 means the order is active, so the button cancels it; any other

@@ -1190,7 +1190,7 @@ namespace TalriVia.Terminal.Ekranlar
                         Owner = this,
                         Baslik = "Satır Siliniyor",
                         Aciklama = "Lütfen bekleyin...",
-                        Scale = (decimal)Olcek
+                        Scale = Olcek
                     };
                     bekle.Show();
 
@@ -1662,7 +1662,7 @@ namespace TalriVia.Terminal.Ekranlar
                 {
                     // The payment dialog's result is used as the payment list. The document is
                     // then marked paid and locked before it is saved.
-                    Adisyons.Odemes = (ObservableCollection<Odeme>)window.Veri;
+                    Adisyons.Odemes = window.Veri;
                     Adisyons.Tahsilat = 1;
                     Adisyons.Kilit = 1;
                     await Api.AdisyonKaydet(Adisyons);
