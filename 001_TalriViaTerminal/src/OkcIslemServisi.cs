@@ -82,7 +82,7 @@ namespace TalriVia.Terminal
 
                 // Zaten fiş açıksa, yeni bir tane başlatmaya gerek yok.
                 // Ödeme alma aşamasına direkt geçilebilmeli.
-                if (_okc.DurumKodu == 2) // 2: SELLING
+                if (_okc.DurumKodu == (int)OkcState.SELLING)
                 {
                     return true;
                 }
@@ -442,7 +442,7 @@ namespace TalriVia.Terminal
                         _okc.OKCDurum();
                         
                         // DurumKodu = 1 (IDLE) mi kontrol et
-                        if (_okc.DurumKodu == 1) // IDLE durumu - fiş tamamlandı
+                        if (_okc.DurumKodu == (int)OkcState.IDLE) // IDLE durumu - fiş tamamlandı
                         {
                             return true;
                         }
@@ -462,7 +462,7 @@ namespace TalriVia.Terminal
                     // Pavo is not polled in a loop; the state is read once after closing the
                     // receipt.
                     _okc.OKCDurum();
-                    if (_okc.DurumKodu == 1) return true; // IDLE
+                    if (_okc.DurumKodu == (int)OkcState.IDLE) return true;
                 }
                 
                 _logger?.LogWarning("Fiş kapatma zaman aşımı");

@@ -1,3 +1,4 @@
+using TalriVia.Cekirdek.Sabit;
 using System;
 using System.Globalization;
 using System.Windows;
@@ -14,7 +15,7 @@ public class SayfaToVisibilityConverter : IValueConverter
     {
         if (value is short sayfaDeger)
         {
-            return (sayfaDeger == 2 || sayfaDeger == 3) ? Visibility.Visible : Visibility.Collapsed;
+            return (sayfaDeger == (short)Sayfalar.Paket || sayfaDeger == (short)Sayfalar.Masa) ? Visibility.Visible : Visibility.Collapsed;
         }
         return Visibility.Collapsed;
     }

@@ -1,3 +1,4 @@
+using TalriVia.Cekirdek.Sabit;
 using TalriVia.Terminal.Kontroller;
 using System.ComponentModel;
 using System.Globalization;
@@ -487,7 +488,7 @@ public partial class AnaEkran : DevExpress.Xpf.Core.ThemedWindow, INotifyPropert
             Owner = this,
             Olcek = Ayar.Olcek,
             Kiosk = !Ayar.Kiosk,
-            Sayfa = 1
+            Sayfa = (short)Sayfalar.Pesin
         }.ShowDialog();
     }
 

@@ -1,4 +1,5 @@
 using TalriVia.Cekirdek.Model;
+using TalriVia.Cekirdek.Sabit;
 using TalriVia.Terminal.Kontroller;
 using DevExpress.Xpf.Core;
 using System;
@@ -103,7 +104,7 @@ namespace TalriVia.Terminal.Ekranlar
                             {
                                 // Kiosk is passed as the inverse of the self-service setting. The
                                 // order window is set to close itself when the transaction ends.
-                                var tSatis = new Satis() { Olcek = Ana.Ayar.Olcek, Owner = this, Ana = Ana, AdisyonId = gelenSatir?.AdisyonId, Masa = gelenSatir, Kiosk = !Ana.Ayar.Kiosk, Sayfa = 3, IslemSonuSayfayiKapat = true };
+                                var tSatis = new Satis() { Olcek = Ana.Ayar.Olcek, Owner = this, Ana = Ana, AdisyonId = gelenSatir?.AdisyonId, Masa = gelenSatir, Kiosk = !Ana.Ayar.Kiosk, Sayfa = (short)Sayfalar.Masa, IslemSonuSayfayiKapat = true };
                                 // Preparation is awaited before ShowDialog, since the modal call
                                 // blocks until the order window closes.
                                 await tSatis.IslemSonuHazirlik();

@@ -1,4 +1,5 @@
 using TalriVia.Cekirdek.Model;
+using TalriVia.Cekirdek.Sabit;
 using TalriVia.Terminal.Kontroller;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
@@ -175,7 +176,7 @@ namespace TalriVia.Terminal.Ekranlar
                     Ana = this.Ana,
                     Olcek = Ana.Ayar.Olcek,
                     Kiosk = !Ana.Ayar.Kiosk,
-                    Sayfa = 2
+                    Sayfa = (short)Sayfalar.Paket
                 };
                 // With a customer Id a new order is opened for that customer; with null or
                 // Guid.Empty the existing bill AdisyonId is opened instead.
@@ -251,7 +252,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Ana = this.Ana,
                             Olcek = Ana.Ayar.Olcek,
                             Kiosk = !Ana.Ayar.Kiosk,
-                            Sayfa = 2
+                            Sayfa = (short)Sayfalar.Paket
                         };
                         await _Window.IslemSonuHazirlik();
                         // The call record's Id is passed along, so the new order stays linked to

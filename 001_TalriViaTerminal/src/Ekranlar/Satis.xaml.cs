@@ -1602,7 +1602,7 @@ namespace TalriVia.Terminal.Ekranlar
                 else
                 {
                     // Belgeyi seçilen masaya taşı
-                    Adisyons.Sayfa = 3;
+                    Adisyons.Sayfa = (short)Sayfalar.Masa;
                     Adisyons.PaketId = null;
                     Adisyons.MusteriId = null;
                     Adisyons.GrupId = masalar.SeciliMasa.Id;
@@ -1786,7 +1786,7 @@ namespace TalriVia.Terminal.Ekranlar
                             Ana = Ana,
                             Olcek = Ana.Ayar.Olcek,
                             Kiosk = !Ana.Ayar.Kiosk,
-                            Sayfa = 1,
+                            Sayfa = (short)Sayfalar.Pesin,
                             IslemSonuSayfayiKapat = true,
                             AdisyonId = newAdisyon.Id
                         };

@@ -168,7 +168,7 @@ namespace TalriVia.Terminal.Ekranlar
                             // A new receipt is started only when status code 1 is reported.
                             // Otherwise the receipt opened during an earlier card payment is
                             // reused.
-                            if (Ana.Okc.DurumKodu == 1)
+                            if (Ana.Okc.DurumKodu == (int)OkcIslemServisi.OkcState.IDLE)
                             {
                                 bekle.Aciklama = "Fiş başlatılıyor...";
 
@@ -503,7 +503,7 @@ namespace TalriVia.Terminal.Ekranlar
                                 Ana.Okc.OKCDurum();
                                 // The register receipt is opened before the card charge, so the
                                 // payment lands on it. The Enter path then completes that receipt.
-                                if (Ana.Okc.DurumKodu == 1)
+                                if (Ana.Okc.DurumKodu == (int)OkcIslemServisi.OkcState.IDLE)
                                 {
                                     var baslatildi = await okcServisi.FisBaslatAsync(Adisyons);
                                     if (baslatildi == false)
