@@ -160,8 +160,7 @@ namespace TalriVia.Terminal
             var _data = await ApiClient.PostAsync<Musteri>("Islem_Servis/Musteri_Kaydet", item);
             // The server's copy is preferred so that fields it assigns come back. If the service
             // returns nothing, the unchanged input is returned.
-            item = _data ?? item;
-            return item;
+            return _data ?? item;
         }
         public async Task<List<View_MusteriListesi>> GetMusteriListesi(string key = "")
         {
@@ -268,7 +267,7 @@ namespace TalriVia.Terminal
         {
             var _data = await ApiClient.PostAsync<Yazici_Kuyruk>("Islem_Servis/YaziciKuyrukEkle", item);
             // Falls back to the item that was passed in when the service returns nothing.
-            return item = _data ?? item;
+            return _data ?? item;
         }
         public async Task<List<Yazici_Kuyruk>> YaziciKuyrukGetir(Guid AdisyonId)
         {

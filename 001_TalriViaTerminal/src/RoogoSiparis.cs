@@ -189,9 +189,7 @@ public class RoogoSiparis
         using var client = new HttpClient();
         var response = await client.PostAsync("https://www.entegrasyon-sunucusu.example/RoogoApi/SiparisSorgula.php", content);
 
-        string responseString = await response.Content.ReadAsStringAsync();
-
-        return responseString;
+        return await response.Content.ReadAsStringAsync();
     }
 
     /// <summary>
@@ -205,8 +203,6 @@ public class RoogoSiparis
         using var client = new HttpClient();
         var response = await client.PostAsync("https://www.entegrasyon-sunucusu.example/RoogoApi/OdemeYontemleri.php", content);
 
-        string responseString = await response.Content.ReadAsStringAsync();
-
-        return responseString;
+        return await response.Content.ReadAsStringAsync();
     }
 }

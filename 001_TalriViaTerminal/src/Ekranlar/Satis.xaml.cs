@@ -1630,8 +1630,7 @@ namespace TalriVia.Terminal.Ekranlar
                     {
                         await Api.AdisyonSil(Adisyons.Id);
                     }
-                    var tasinanAdisyon = await Api.AdisyonGetir(adisyonId);
-                    Adisyons = tasinanAdisyon;
+                    Adisyons = await Api.AdisyonGetir(adisyonId);
                 }
             }
         }

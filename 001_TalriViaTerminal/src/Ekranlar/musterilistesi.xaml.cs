@@ -112,8 +112,7 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 if(Anahtar?.Length > 1)
                 {
-                    String tus = Anahtar;
-                    Anahtar = tus[0..^1];
+                    Anahtar = Anahtar[..^1];
                 }
                 else
                     Anahtar = "";
