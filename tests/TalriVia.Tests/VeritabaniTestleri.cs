@@ -14,8 +14,9 @@ namespace TalriVia.Tests
 
         static Adisyon YeniAdisyon(params Hareket[] satirlar) => new Adisyon { Id = Guid.NewGuid(), Tarih = DateTime.Now, SubeNo = "", Kod = "", Musteri = "", Aciklama = "", IptalSebebi = "",
             Harekets = new System.Collections.ObjectModel.ObservableCollection<Hareket>(satirlar) };
-        static Hareket Satir(Urun_Birim b, decimal miktar, short iptal = 0) => new Hareket { Id = Guid.NewGuid(), UrunId = b.UrunId, BirimId = b.Id, Miktar = miktar, Iptal = iptal,
-            Aciklama = "", IptalSebebi = "", Barkod = b.Barkod, UrunAdi = "", BirimAdi = "" };
+        static Hareket Satir(Urun_Birim b, decimal miktar, short iptal = 0, decimal tutar = 0) => new Hareket { Id = Guid.NewGuid(), UrunId = b.UrunId, BirimId = b.Id, Miktar = miktar, Iptal = iptal,
+            Tutar = tutar, Aciklama = "", IptalSebebi = "", Barkod = b.Barkod, UrunAdi = "", BirimAdi = "" };
+        static Odeme YeniOdeme(decimal tutar) => new Odeme { Id = Guid.NewGuid(), Tip = "NAKİT", Odeme_TuruId = 1, Tutar = tutar };
 
         /// <summary>A product with a unit of two pieces and an unused unit; the first is sold 3 times (and once on a cancelled line) and bought 10 times.</summary>
         static Urunler UrunSatisVeAlis(Veri veri)
@@ -149,6 +150,42 @@ namespace TalriVia.Tests
             veri.SaveChanges();
             var rapor = await veri.HazirlaRaporKasaHareketAsync(Kasa(new DateTime(2031, 2, 1), 1, 30));
             Assert.Equal((100m, 70m), (rapor.OncekiBakiye, rapor.SonrakiBakiye));
+            // A bill of 30 in two lines, 15 of it paid in two payments: 15 more owed.
+            var koli = UrunSatisVeAlis(veri).Birimler[0];
+            var satis = YeniAdisyon(Satir(koli, 1, tutar: 10), Satir(koli, 1, tutar: 20));
+            (satis.MusteriId, satis.Tarih) = (musteri.Id, new DateTime(2031, 1, 15));
+            satis.Odemes.Add(YeniOdeme(5));
+            satis.Odemes.Add(YeniOdeme(10));
+            veri.adisyons.Add(satis);
+            veri.SaveChanges();
+            rapor = await veri.HazirlaRaporKasaHareketAsync(Kasa(new DateTime(2031, 2, 1), 1, 30));
+            Assert.Equal((85m, 55m), (rapor.OncekiBakiye, rapor.SonrakiBakiye));
+        }
+
+        /// <summary>An open bill at a table, on the delivery page, with lines of 2 x 10 plus an option of 1.5 and 10, two part payments.</summary>
+        [Fact]
+        public void AcikAdisyonToplamiOdemeSayisiylaCarpilmaz()
+        {
+            using var veri = Hazir();
+            var bolge = new Grup { Adi = Yeni() };
+            veri.Add(bolge);
+            veri.SaveChanges();
+            var masa = new Grup { Adi = Yeni(), UstGrupId = bolge.Id };
+            veri.Add(masa);
+            var koli = UrunSatisVeAlis(veri).Birimler[0];
+            var iki = Satir(koli, 2, tutar: 20);
+            var adisyon = YeniAdisyon(iki, Satir(koli, 1, tutar: 10));
+            (adisyon.GrupId, adisyon.Sayfa) = (masa.Id, 1);
+            adisyon.Odemes.Add(YeniOdeme(5));
+            adisyon.Odemes.Add(YeniOdeme(10));
+            veri.adisyons.Add(adisyon);
+            veri.Add(new Hareket_Ozellik { Id = Guid.NewGuid(), HareketId = iki.Id, Ozellik = "", Tutar = 1.5m });
+            veri.SaveChanges();
+            var masalar = veri.Set<Views_Masalar>().FromSqlRaw(Fonksiyon.MasalarSqlRaw, new NpgsqlParameter("Tarih", DateTime.Today.AddDays(-1))).ToList();
+            Assert.Equal(33m, masalar.Single(m => m.Id == masa.Id).Toplam);
+            var bekleyen = veri.Set<View_BekleyenAdisyon>().FromSqlRaw(Fonksiyon.View_BekleyenAdisyonSqlRaw,
+                new NpgsqlParameter("baslangic", DateTime.Today.AddDays(-1)), new NpgsqlParameter("bitis", DateTime.Now.AddDays(1))).ToList().Single(b => b.Id == adisyon.Id);
+            Assert.Equal((33m, 2, 2), (bekleyen.ToplamTutar, bekleyen.HareketSayisi, bekleyen.OdemeSayisi));
         }
 
         /// <summary>One row in every table (Info, Vardiya and Yazici_Kuyruk aside, which YedekAl leaves out), backed up, then restored into a new database.</summary>

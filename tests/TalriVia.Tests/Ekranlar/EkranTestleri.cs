@@ -112,6 +112,12 @@ namespace TalriVia.Tests.Ekranlar
                         new Model_FaturaHareket { Id = Guid.NewGuid(), BirimId = birim.Id, Barkod = birim.Barkod, UrunAdi = "Su", Miktar = 5, Fiyat = 12, Tutar = 60 },
                     },
                 });
+                // Sold twice at 20 with an option of 1 on each.
+                var hareketId = Guid.NewGuid();
+                db.adisyons.Add(new Adisyon { Id = Guid.NewGuid(), Tarih = DateTime.Now, SubeNo = "", Kod = "", Musteri = "", Aciklama = "", IptalSebebi = "",
+                    Harekets = new ObservableCollection<Hareket> { new Hareket { Id = hareketId, UrunId = birim.UrunId, BirimId = birim.Id, Miktar = 2, Fiyat = 20,
+                        Aciklama = "", IptalSebebi = "", Barkod = "", UrunAdi = "", BirimAdi = "" } } });
+                db.Add(new Hareket_Ozellik { Id = Guid.NewGuid(), HareketId = hareketId, Ozellik = "Sos", Tutar = 1 });
                 db.SaveChanges();
             }
             Calistir(async () =>
@@ -122,9 +128,11 @@ namespace TalriVia.Tests.Ekranlar
                 Assert.Equal(1, g.RowCount);
                 Assert.Equal(12m, satir.Fiyat);
                 Assert.Equal(60m, satir.Tutar);
-                // "Çıkış" lists the sales, of which there are none.
+                // "Çıkış" lists the sales: the unit price with its option, times the quantity.
                 Al<ComboBoxEdit>(f, "tGiris").SelectedIndex = 1;
-                Assert.Equal(0, g.RowCount);
+                Assert.Equal(1, g.RowCount);
+                satir = Assert.IsType<View_FiyatAnalizi>(g.GetFocusedRow());
+                Assert.Equal((21m, 42m), (satir.Fiyat, satir.Tutar));
                 f.Close();
             });
         }
