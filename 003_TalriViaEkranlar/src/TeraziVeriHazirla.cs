@@ -96,8 +96,9 @@ namespace TalriVia.Ekranlar
                 }
                 int say = 0;
                 // The false argument means any existing file is overwritten rather than appended
-                // to.
-                using (var dosya = new StreamWriter(Path.Combine(tDizin.Text, dosyaAdi), false))
+                // to. The first two models get the windows-1253 bytes the names are converted to
+                // below; the last writes its names unconverted, in UTF-8.
+                using (var dosya = new StreamWriter(Path.Combine(tDizin.Text, dosyaAdi), false, tModel.SelectedIndex == 2 ? new UTF8Encoding(false) : Encoding.GetEncoding("windows-1253")))
                 {
                     foreach (var item in terazi_urun.ToList().OrderBy(s => s.Barkod))
                     {

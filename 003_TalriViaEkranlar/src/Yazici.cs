@@ -398,7 +398,7 @@ namespace TalriVia.Ekranlar
 		/// and the users on its lines. Everything is read without tracking, so changes made here
 		/// are never saved.
 		/// </summary>
-		public Report_AdisyonYazici GercekData(int AdisyonId, string Kodu = "")
+		public Report_AdisyonYazici GercekData(Guid AdisyonId, string Kodu = "")
 		{
 
 			using (Veri db = new Veri())

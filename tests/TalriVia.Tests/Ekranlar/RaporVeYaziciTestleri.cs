@@ -18,6 +18,13 @@ namespace TalriVia.Tests.Ekranlar
         public void Yazici_EklenenYaziciyiKaydederTekrarKaydedinceGunceller()
         {
             VeritabaniKur();
+            var adisyon = new Adisyon { Id = Guid.NewGuid(), Tarih = DateTime.Now, SubeNo = "", Kod = "", Musteri = "", Aciklama = "", IptalSebebi = "" };
+            using (var kayit = new Veri())
+            {
+                kayit.adisyons.Add(adisyon);
+                kayit.paket_s.Add(new Paket_Hareket { Id = Guid.NewGuid(), AdisyonId = adisyon.Id, Tip = "PAKET SİPARİŞ", Telefon = "" });
+                kayit.SaveChanges();
+            }
             Calistir(async () =>
             {
                 var y = Ac<Yonetim>();
@@ -31,6 +38,10 @@ namespace TalriVia.Tests.Ekranlar
                 // A saved row is updated on the next save, not inserted again.
                 satir.Sablon = "Mutfak.frx";
                 Isle(f, "bKaydet_Click");
+                // A bill's print data: the bill by its Id, with its delivery.
+                var yazdirilan = f.GercekData(adisyon.Id, "K1");
+                Assert.Equal((adisyon.Id, "K1"), (yazdirilan.Adisyon.Id, yazdirilan.Adisyon.Kod));
+                Assert.Equal(adisyon.Id, yazdirilan.Paket.AdisyonId);
                 f.Close();
                 y.Close();
             });

@@ -18,13 +18,13 @@ namespace TalriVia.Tests.Ekranlar
         public void Dispose() => Directory.Delete(_dizin, true);
 
         /// <summary>Exports with the chosen mode and scale model; returns the status text.</summary>
-        private string Aktar(int sekil, int model, string barkod = null)
+        private string Aktar(int sekil, int model, string barkod = null, string urunAdi = "Sucuk")
         {
             VeritabaniKur();
             using (var db = new Veri())
             {
                 if (barkod != null)
-                    db.urunlers.Add(new Cekirdek.Model.Urunler { UrunAdi = "Sucuk", Durum = 1, DovizId = 1, Birimler = new ObservableCollection<Urun_Birim>
+                    db.urunlers.Add(new Cekirdek.Model.Urunler { UrunAdi = urunAdi, Durum = 1, DovizId = 1, Birimler = new ObservableCollection<Urun_Birim>
                         { new Urun_Birim { Barkod = barkod, BirimAdi = "KG", Carpan = 1, Fiyat = 12.5m, DovizId = 1, Tart = 1 } } });
                 db.SaveChanges();
             }
@@ -51,6 +51,15 @@ namespace TalriVia.Tests.Ekranlar
         {
             Assert.Equal("1/1 Ürün Dosya'ya Yazıldı!", Aktar(0, 0, "1234"));
             Assert.StartsWith("1234\tSUCUK", File.ReadAllLines(Path.Combine(_dizin, "Terazi.plu")).Single());
+        }
+
+        [Fact]
+        public void Cas_AdiKodSayfasindaYazar()
+        {
+            Aktar(0, 0, "1234", "Ekmek ½");
+            // ½ is one byte (0xBD) in windows-1253, two in UTF-8.
+            var satir = File.ReadAllBytes(Path.Combine(_dizin, "Terazi.plu")).Skip(5).Take(8);
+            Assert.Equal(new byte[] { 0x45, 0x4B, 0x4D, 0x45, 0x4B, 0x20, 0xBD, 0x20 }, satir);
         }
 
         [Fact]
