@@ -348,7 +348,7 @@ namespace TalriVia.Terminal
             try
             {
                 // CAS denetimi veya ekran etiketinde "kg" geçiyorsa devam et
-                if (!_model.Equals("CAS", StringComparison.OrdinalIgnoreCase) && !line.Contains("kg", StringComparison.OrdinalIgnoreCase))
+                if (!string.Equals(_model, "CAS", StringComparison.OrdinalIgnoreCase) && !line.Contains("kg", StringComparison.OrdinalIgnoreCase))
                 {
                     // Bazı terazi modelleri ağırlığı farklı şekilde gönderebilir; yoksa çık
                     return;

@@ -187,10 +187,11 @@ namespace TalriVia.Terminal.Ekranlar
                 // The same Ayarlar instance is handed to the main window, so its later changes are
                 // shared with this window's Veri.
                 ekran.Ayar = this.Veri;
-            }
-            finally
-            {
                 OzelMesajKutusu.Show("Bilgi", "Kayıt İşlemi Başarılı", MessageBoxButton.OK);
+            }
+            catch (Exception ex)
+            {
+                OzelMesajKutusu.Show("Hata", "Ayarlar kaydedilemedi:\n" + ex.Message);
             }
         }
 

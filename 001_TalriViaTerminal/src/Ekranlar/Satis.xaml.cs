@@ -467,8 +467,8 @@ namespace TalriVia.Terminal.Ekranlar
                     hareket.Miktar += _Miktar;
                     Adisyons.HesaplaDegerler();
                     // A line without a server Id only changes in memory. yeniekle stays true on
-                    // that path, and also when the update fails, so a new line is created after
-                    // the quantity has already been raised.
+                    // that path, and also when the update fails: the raise is then taken back and
+                    // a new line is created instead.
                     if (hareket.Id != Guid.Empty)
                     {
                         if (await ApiClient.PutAsync<Hareket>("Islem_Servis/AdisyonHareketGuncelle", hareket) == null)
@@ -479,6 +479,11 @@ namespace TalriVia.Terminal.Ekranlar
                         {
                             yeniekle = false;
                         }
+                    }
+                    if (yeniekle)
+                    {
+                        hareket.Miktar -= _Miktar;
+                        Adisyons.HesaplaDegerler();
                     }
 
                 }
@@ -625,9 +630,10 @@ namespace TalriVia.Terminal.Ekranlar
                     _barkodBuilder.Clear();             // Temizlenebilir
                 }
 
-                await BarkodluUrunCagirAsync();         // Gerçek barkod ile arat
-
+                // Handled is set before the await, while the key is still being routed.
                 e.Handled = true;
+
+                await BarkodluUrunCagirAsync();         // Gerçek barkod ile arat
             }
             else if ((Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control && e.Key == Key.V)
             {
@@ -851,14 +857,13 @@ namespace TalriVia.Terminal.Ekranlar
 
             if (Ana != null)
             {
-                // This tells the scale service that the screen is showing its data. Unloaded turns
-                // it back off and removes both handlers.
-                Ana.teraziServisi.UIVeriAktif = true;
-
                 Ana.AgirlikGuncellendi += Ana_AgirlikGuncellendi;
 
                 if (Ana.teraziServisi != null)
                 {
+                    // This tells the scale service that the screen is showing its data. Unloaded
+                    // turns it back off and removes both handlers.
+                    Ana.teraziServisi.UIVeriAktif = true;
                     sonAgirlik = Ana.teraziServisi.TeraziAgirlik;
                     // Before the first reading arrives, TeraziVeriAkisi is MinValue, so the
                     // current time is shown instead.
@@ -1391,8 +1396,8 @@ namespace TalriVia.Terminal.Ekranlar
             if (Adisyons.MusteriId != null)
             {
                 Adisyons.MusteriId = null;
-                // Pakets is read here without a null check.
-                if (Pakets.Id != Guid.Empty)
+                // A customer set by an open-account payment has no delivery.
+                if (Pakets != null && Pakets.Id != Guid.Empty)
                 {
                     Adisyons.PaketId = null;
                     if (!await Api.PaketSil(Pakets))
@@ -1592,10 +1597,10 @@ namespace TalriVia.Terminal.Ekranlar
                             {
                                 ad.Odemes.Add(item);
                             }
-                            await Api.AdisyonKaydet(ad);
+                            // The source is deleted only once the table's document holds its lines.
+                            Aktar = await Api.AdisyonKaydet(ad) != null;
                         }
 
-                        Aktar = true;
                         adisyonId = masalar.SeciliMasa.AdisyonId ?? Guid.Empty;
                     }
                 }
@@ -2439,9 +2444,9 @@ namespace TalriVia.Terminal.Ekranlar
                         Pakets = await Api.PaketGetir(Adisyons.PaketId);
                     }
                     await Task.Delay(100);
-                    // Scrolling to the last line assumes the document has at least one line; Last
-                    // throws InvalidOperationException on an empty list.
-                    tTablo.ScrollIntoView(Adisyons.Harekets.Last());
+                    // A document without lines has nothing to scroll to.
+                    if (Adisyons.Harekets.Any())
+                        tTablo.ScrollIntoView(Adisyons.Harekets.Last());
                 }
             }
         }
@@ -2602,7 +2607,8 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 Ana.AgirlikGuncellendi -= Ana_AgirlikGuncellendi;
                 Ana.TeraziBilgiGuncellendi -= Ana_TeraziBilgiGuncellendi;
-                Ana.teraziServisi.UIVeriAktif = false;
+                if (Ana.teraziServisi != null)
+                    Ana.teraziServisi.UIVeriAktif = false;
             }
         }
     }

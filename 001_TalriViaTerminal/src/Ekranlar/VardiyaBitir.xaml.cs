@@ -250,11 +250,17 @@ namespace TalriVia.Terminal.Ekranlar
             {
                 Vardiya.VardiyaBitisTarihi = this.BitisTarihi;
                 Vardiya.JsonParaBirimleri = JsonConvert.SerializeObject(Veris);
-                // Vardiya is replaced with the API result. A null reply leaves Vardiya null even
-                // though the window then closes with success. The save goes straight to the
+                // Vardiya is replaced with the API result. A null reply (the service refused or
+                // failed) keeps the window open with its shift. The save goes straight to the
                 // service: Api.VardiyaKaydet is the opening path (records the opening cash again
                 // and marks the shift open).
-                Vardiya = await ApiClient.PutAsync<Model_Vardiya>("Islem_Servis/VardiyaKaydet", Vardiya);
+                var kaydedilen = await ApiClient.PutAsync<Model_Vardiya>("Islem_Servis/VardiyaKaydet", Vardiya);
+                if (kaydedilen == null)
+                {
+                    Kontroller.OzelMesajKutusu.Show("Hata", "Vardiya sonlandırılamadı!", MessageBoxButton.OK);
+                    return;
+                }
+                Vardiya = kaydedilen;
 
                 // The day-end screen is refreshed only when it owns this window. Other owners skip
                 // it.
